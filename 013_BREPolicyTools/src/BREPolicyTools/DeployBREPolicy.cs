@@ -176,7 +176,8 @@ namespace BREPolicyTools
                     else
                     {
                         // Undeploy Policy
-                        rsDriver.Undeploy(rsInfo);
+                        try { rsDriver.Undeploy(rsInfo); }
+                        catch (RuleEngineDeploymentNotDeployedException) { if (!m_delete) throw; }
 
                         // Delete only when undeploying
                         if (m_delete)
