@@ -165,30 +165,10 @@ namespace Microsoft.XLANGs.Core
             comp.PredecessorDone(_service);
         }
 
-        internal bool IsWithin(Context scope)
+        /// <summary>Copies every user variable of this scope to the nearest enclosing scope that has a user
+        /// variable of the same name.</summary>
+        protected void CopyBack()
         {
-            for (Context c = this; c != null; c = c._parent) if (c == scope) return true;
-            return false;
-        }
-    }
-
-    [Serializable] public abstract class ServiceContext : Context { public ServiceContext(Service svc, string name) : base(svc, name) { } }
-    [Serializable] public abstract class LongRunningTransaction : Context { public LongRunningTransaction(Service svc, string name) : base(svc, name) { } }
-    [Serializable] public abstract class ExceptionHandlingContext : Context { public ExceptionHandlingContext(Service svc, string name) : base(svc, name) { } }
-
-    /// <summary>An atomic scope: no real transaction; on commit its variables are copied back to the enclosing scopes.</summary>
-    [Serializable]
-    public abstract class AtomicTransaction : Context
-    {
-        public AtomicTransaction(Service svc, string name) : base(svc, name) { }
-        public bool Retry { set { } }
-        public bool Batch { set { } }
-        public int Timeout { set { } }
-        public System.Data.IsolationLevel TranIsolationLevel { set { } }
-
-        public override void OnCommit()
-        {
-            base.OnCommit();
             foreach (FieldInfo f in UserVariables(GetType()))
             {
                 string name = UserVariableName(f);
@@ -212,6 +192,36 @@ namespace Microsoft.XLANGs.Core
         {
             return ((UserVariableAttribute)f.GetCustomAttributes(typeof(UserVariableAttribute), false)[0]).Name;
         }
+
+        internal bool IsWithin(Context scope)
+        {
+            for (Context c = this; c != null; c = c._parent) if (c == scope) return true;
+            return false;
+        }
+    }
+
+    [Serializable] public abstract class ServiceContext : Context { public ServiceContext(Service svc, string name) : base(svc, name) { } }
+    [Serializable] public abstract class ExceptionHandlingContext : Context { public ExceptionHandlingContext(Service svc, string name) : base(svc, name) { } }
+
+    /// <summary>A long-running scope: it works on copies of the outer variables it uses (SaveObject), which are
+    /// copied back to the enclosing scopes when it commits.</summary>
+    [Serializable]
+    public abstract class LongRunningTransaction : Context
+    {
+        public LongRunningTransaction(Service svc, string name) : base(svc, name) { }
+        public override void OnCommit() { base.OnCommit(); CopyBack(); }
+    }
+
+    /// <summary>An atomic scope: no real transaction; on commit its variables are copied back to the enclosing scopes.</summary>
+    [Serializable]
+    public abstract class AtomicTransaction : Context
+    {
+        public AtomicTransaction(Service svc, string name) : base(svc, name) { }
+        public bool Retry { set { } }
+        public bool Batch { set { } }
+        public int Timeout { set { } }
+        public System.Data.IsolationLevel TranIsolationLevel { set { } }
+        public override void OnCommit() { base.OnCommit(); CopyBack(); }
     }
 
     [AttributeUsage(AttributeTargets.Field)]

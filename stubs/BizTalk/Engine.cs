@@ -21,7 +21,7 @@ namespace Microsoft.XLANGs.Core
         internal readonly List<object> Parts = new List<object>();
         internal readonly List<string> PartNames = new List<string>();
         internal readonly Dictionary<Type, object> Properties = new Dictionary<Type, object>();
-        internal string Port, Operation, Sender;
+        internal string Port, PortType, Operation, Sender;
         internal object Address;
 
         internal static Envelope FromMessage(XMessage m, PortBase port, int operation)
@@ -35,6 +35,7 @@ namespace Microsoft.XLANGs.Core
             }
             foreach (KeyValuePair<Type, object> kv in m._properties) e.Properties[kv.Key] = kv.Value;
             e.Port = port.Name;
+            e.PortType = port.GetType().Name;
             OperationInfo op = port.Operation(operation);
             e.Operation = op != null ? op._name : operation.ToString();
             port._portProperties.TryGetValue(typeof(Address), out e.Address);
@@ -72,7 +73,7 @@ namespace Microsoft.XLANGs.Core
     /// <summary>A message that left the engine.</summary>
     public class SentMessage
     {
-        public string Sender, Port, Operation, Address, MessageType;
+        public string Sender, Port, PortType, Operation, Address, MessageType;
         public List<KeyValuePair<string, string>> Properties = new List<KeyValuePair<string, string>>();
         public string Body;
     }
@@ -300,7 +301,7 @@ namespace Microsoft.XLANGs.Core
         static SentMessage Describe(Envelope env)
         {
             SentMessage m = new SentMessage();
-            m.Sender = env.Sender; m.Port = env.Port; m.Operation = env.Operation; m.MessageType = env.MessageType;
+            m.Sender = env.Sender; m.Port = env.Port; m.PortType = env.PortType; m.Operation = env.Operation; m.MessageType = env.MessageType;
             m.Address = env.Address == null ? null : Convert.ToString(env.Address);
             List<Type> keys = new List<Type>(env.Properties.Keys);
             keys.Sort((a, b) => string.CompareOrdinal(a.FullName, b.FullName));
