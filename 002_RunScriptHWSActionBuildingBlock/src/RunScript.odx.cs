@@ -22,14 +22,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
 internal sealed partial class RunScript : Microsoft.BizTalk.XLANGs.BTXEngine.BTXService
 {
 	
-	[Microsoft.XLANGs.BaseTypes.DirectBinding]
-	[Microsoft.XLANGs.BaseTypes.OrderedDeliveryAttribute]
-	[Microsoft.XLANGs.Core.UserVariable("ActionDirectBoundOutPort")]
-	[Microsoft.XLANGs.BaseTypes.Port(Microsoft.XLANGs.BaseTypes.EXLangSParameter.eUses)]
-	internal ActionDirectBoundPortType ActionDirectBoundOutPort;
 
-	public static Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations;
-	public static Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData;
 
 // Segment 38
 public Microsoft.XLANGs.Core.StopConditions segment38(Microsoft.XLANGs.Core.StopConditions stopOn)

@@ -15,24 +15,9 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
     
 	internal sealed partial class RunScript : BTXService
 	{
-		[DirectBinding()]
-		[OrderedDelivery()]
-		[UserVariable("ActionDirectBoundOutPort")]
-		[Port(EXLangSParameter.eUses)]
-		internal ActionDirectBoundPortType ActionDirectBoundOutPort;
 
-		[DirectBinding()]
-		[OrderedDelivery()]
-		[UserVariable("ActionDirectBoundInPort")]
-		[Port(EXLangSParameter.eImplements)]
-		internal ActionDirectBoundPortType ActionDirectBoundInPort;
 
-		public static Location[] __eventLocations;
 
-		public static EventData[] __eventData;
-
-		[NonSerialized]
-		private static CachedObject[] _locations;
 
 		public StopConditions segment4(StopConditions stopOn)
 		{

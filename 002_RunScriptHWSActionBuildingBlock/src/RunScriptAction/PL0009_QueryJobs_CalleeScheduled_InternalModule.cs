@@ -8,8 +8,6 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
 {
   internal sealed partial class RunScript : global::Microsoft.BizTalk.XLANGs.BTXEngine.BTXService
   {
-    public static global::Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations;
-    public static global::Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData;
 
     public Microsoft.XLANGs.Core.StopConditions segment9(Microsoft.XLANGs.Core.StopConditions stopOn)
 		{

@@ -9,16 +9,7 @@ using Microsoft.Services.ZeroTouch.BuildingBlocks;
 // NOTE : this class inherits from the corresponding BTXService class
 namespace Microsoft.Services.ZeroTouch.BuildingBlocks
 {
-    [Serializable]
-	[Microsoft.XLANGs.BaseTypes.StaticSubscriptionAttribute(0, "ActionActivationPort", "ActivationOperation", -1, 0, true)]
-	[Microsoft.XLANGs.BaseTypes.StaticConvoyAttribute(0, new System.Type[] {typeof(Microsoft.Services.ZeroTouch.BuildingBlocks.ActionInstanceInterruptCorrelation)})]
-	[Microsoft.XLANGs.BaseTypes.ServicePortsAttribute(new Microsoft.XLANGs.BaseTypes.EXLangSParameter[] {Microsoft.XLANGs.BaseTypes.EXLangSParameter.EXLANGS_OPERATION_RECEIVE,Microsoft.XLANGs.BaseTypes.EXLangSParameter.EXLANGS_OPERATION_SEND,Microsoft.XLANGs.BaseTypes.EXLangSParameter.EXLANGS_OPERATION_RECEIVE,Microsoft.XLANGs.BaseTypes.EXLangSParameter.EXLANGS_OPERATION_RECEIVE}, new System.Type[] {typeof(Microsoft.Services.ZeroTouch.BuildingBlocks.ActionActivationPortType),typeof(Microsoft.Services.ZeroTouch.BuildingBlocks.ActionDirectBoundPortType),typeof(Microsoft.Services.ZeroTouch.BuildingBlocks.ActionDirectBoundPortType),typeof(Microsoft.Services.ZeroTouch.BuildingBlocks.ActionInterruptPortType)}, new System.String[] {"ActionActivationPort","ActionDirectBoundOutPort","ActionDirectBoundInPort","ActionInterruptPort"}, new System.Type[] {null,null,null,null})]
-	[Microsoft.XLANGs.BaseTypes.ServiceCallTree(new System.Type[] {}, new System.Type[] {}, new System.Type[] {})]
-	[Microsoft.XLANGs.BaseTypes.ServiceAttribute(Microsoft.XLANGs.BaseTypes.EXLangSAccess.EXLANGS_PUBLIC, Microsoft.XLANGs.BaseTypes.EXLangSServiceInfo.SERVICE_DESIGNER)]
-	[Microsoft.XLANGs.BaseTypes.BPELExportableAttribute(false)]
 	internal sealed partial class RunScript : global::Microsoft.BizTalk.XLANGs.BTXEngine.BTXService 	{	
-		public static global::Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations;
-		public static global::Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData;
 		public global::Microsoft.XLANGs.Core.StopConditions segment7(global::Microsoft.XLANGs.Core.StopConditions stopOn)
 		{
 			global::Microsoft.XLANGs.Core.Segment __currentSegment  = _segments[7];
@@ -63,7 +54,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
 						}
 						goto case 5;
 					case 5:
-						global::Microsoft.Services.ZeroTouch.BuildingBlocks.RunScript.__messagetype_Microsoft_Services_ZeroTouch_BuildingBlocks_BaseSchemas_Hws_Synchronize __Transaction_2_6___SyncMessage2__out = new global::Microsoft.Services.ZeroTouch.BuildingBlocks.RunScript.__messagetype_Microsoft_Services_ZeroTouch_BuildingBlocks_BaseSchemas_Hws_Synchronize("SyncMessage",__Transaction_2_6_locvar6);
+						global::Microsoft.Services.ZeroTouch.BuildingBlocks.__messagetype_Microsoft_Services_ZeroTouch_BuildingBlocks_BaseSchemas_Hws_Synchronize __Transaction_2_6___SyncMessage2__out = new global::Microsoft.Services.ZeroTouch.BuildingBlocks.__messagetype_Microsoft_Services_ZeroTouch_BuildingBlocks_BaseSchemas_Hws_Synchronize("SyncMessage",__Transaction_2_6_locvar6);
 						((Microsoft.XLANGs.BaseTypes.XLANGPart)__Transaction_2_6___SyncMessage2__out.part).LoadFrom(__Transaction_2_6_locvar6.__UtilObjects.SetupSyncMsgInstance(
 							__RunScript_1_locvar1.__ActivationMessage.part.TypedValue
 						)

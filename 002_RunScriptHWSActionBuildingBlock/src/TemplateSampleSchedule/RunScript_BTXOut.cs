@@ -2,13 +2,6 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
 {
 internal sealed partial class RunScript : Microsoft.BizTalk.XLANGs.BTXEngine.BTXService
     {
-        [Microsoft.XLANGs.Core.UserVariableAttribute("ActionDirectBoundOutPort")]
-        [Microsoft.XLANGs.BaseTypes.PortAttribute((Microsoft.XLANGs.BaseTypes.EXLangSParameter)32)]
-        [Microsoft.XLANGs.BaseTypes.DirectBindingAttribute()]
-        [Microsoft.XLANGs.BaseTypes.OrderedDeliveryAttribute()]
-        internal ActionDirectBoundPortType ActionDirectBoundOutPort;
-        public static Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations;
-        public static Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData;
 
         public Microsoft.XLANGs.Core.StopConditions segment32(Microsoft.XLANGs.Core.StopConditions stopOn)
         {

@@ -1,6 +1,4 @@
 namespace Microsoft.Services.ZeroTouch.BuildingBlocks { internal sealed partial class RunScript:Microsoft.BizTalk.XLANGs.BTXEngine.BTXService {
-public static Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations;
-public static Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData;
 public Microsoft.XLANGs.Core.StopConditions segment8(Microsoft.XLANGs.Core.StopConditions stopOn)
 {
 var __segment = _segments[8];

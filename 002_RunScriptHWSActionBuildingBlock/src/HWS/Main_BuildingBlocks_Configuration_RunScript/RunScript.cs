@@ -4,12 +4,6 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
 
     internal sealed partial class RunScript : Microsoft.BizTalk.XLANGs.BTXEngine.BTXService
     {
-        // Port decls.
-        [Microsoft.XLANGs.Core.UserVariableAttribute("ActionDirectBoundOutPort")]
-        [Microsoft.XLANGs.BaseTypes.Port(((Microsoft.XLANGs.BaseTypes.EXLangSParameter)(32)))]
-        [Microsoft.XLANGs.BaseTypes.OrderedDelivery()]
-        [Microsoft.XLANGs.BaseTypes.DirectBinding()]
-        internal ActionDirectBoundPortType ActionDirectBoundOutPort;
 
         [System.NonSerialized()]
         private static Microsoft.XLANGs.Core.CachedObject[] _locations;
@@ -593,9 +587,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
             return Microsoft.XLANGs.Core.StopConditions.Completed;
         }
 
-        public static Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations;
 
-        public static Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData;
 
         // Timeout hook.
         private System.Guid __timeout0__;

@@ -1,23 +1,9 @@
 namespace Microsoft.Services.ZeroTouch.BuildingBlocks {
     internal sealed partial class RunScript : Microsoft.BizTalk.XLANGs.BTXEngine.BTXService {
         
-        [Microsoft.XLANGs.Core.UserVariableAttribute("ActionDirectBoundInPort")]
-        [Microsoft.XLANGs.BaseTypes.DirectBindingAttribute()]
-        [Microsoft.XLANGs.BaseTypes.OrderedDeliveryAttribute()]
-        [Microsoft.XLANGs.BaseTypes.PortAttribute(((Microsoft.XLANGs.BaseTypes.EXLangSParameter)(64)))]
-        internal ActionDirectBoundPortType ActionDirectBoundInPort;
 
-        [Microsoft.XLANGs.Core.UserVariableAttribute("ActionInterruptPort")]
-        [Microsoft.XLANGs.BaseTypes.PortAttribute(((Microsoft.XLANGs.BaseTypes.EXLangSParameter)(64)))]
-        [Microsoft.XLANGs.BaseTypes.LogicalBindingAttribute()]
-        internal ActionInterruptPortType ActionInterruptPort;
 
-        public static Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations;
 
-        public static Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData;
-
-        [System.NonSerialized()]
-        private static Microsoft.XLANGs.Core.CachedObject[] _locations;
 
         public Microsoft.XLANGs.Core.StopConditions segment29(Microsoft.XLANGs.Core.StopConditions stopOn) {
             Microsoft.XLANGs.Core.Envelope envelope = null;

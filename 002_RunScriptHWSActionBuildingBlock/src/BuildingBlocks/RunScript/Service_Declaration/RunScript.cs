@@ -6,20 +6,11 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
     
     internal sealed partial class RunScript : Microsoft.BizTalk.XLANGs.BTXEngine.BTXService {
         
-        [Microsoft.XLANGs.BaseTypes.PortAttribute(Microsoft.XLANGs.BaseTypes.EXLangSParameter.eUses)]
-        [Microsoft.XLANGs.Core.UserVariableAttribute("ActionDirectBoundOutPort")]
-        [Microsoft.XLANGs.BaseTypes.OrderedDelivery()]
-        [Microsoft.XLANGs.BaseTypes.DirectBinding()]
-        internal ActionDirectBoundPortType ActionDirectBoundOutPort;
         
         private System.Guid __timeout1__;
         
-        public static Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations;
         
-        public static Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData;
         
-        [System.NonSerializedAttribute()]
-        private static Microsoft.XLANGs.Core.CachedObject[] _locations;
         
         #region Definitions
         

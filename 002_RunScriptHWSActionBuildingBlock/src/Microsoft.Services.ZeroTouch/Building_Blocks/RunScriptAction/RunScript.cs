@@ -12,11 +12,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks {
     ///  RunScript
     ///  </summary>
     internal sealed partial class RunScript : Microsoft.BizTalk.XLANGs.BTXEngine.BTXService {
-        [Microsoft.XLANGs.BaseTypes.LogicalBindingAttribute, Microsoft.XLANGs.BaseTypes.PortAttribute(Microsoft.XLANGs.BaseTypes.EXLangSParameter.eImplements), Microsoft.XLANGs.Core.UserVariableAttribute("ActionActivationPort")]internal ActionActivationPortType ActionActivationPort;
-        [Microsoft.XLANGs.Core.UserVariableAttribute("ActionDirectBoundInPort"), Microsoft.XLANGs.BaseTypes.DirectBindingAttribute, Microsoft.XLANGs.BaseTypes.OrderedDeliveryAttribute, Microsoft.XLANGs.BaseTypes.PortAttribute(Microsoft.XLANGs.BaseTypes.EXLangSParameter.eImplements)]internal ActionDirectBoundPortType ActionDirectBoundInPort;
-        [Microsoft.XLANGs.Core.UserVariableAttribute("ActionInterruptPort"), Microsoft.XLANGs.BaseTypes.PortAttribute(Microsoft.XLANGs.BaseTypes.EXLangSParameter.eImplements), Microsoft.XLANGs.BaseTypes.LogicalBindingAttribute]internal ActionInterruptPortType ActionInterruptPort;
 
-        public static Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations;
 
         public static Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData;
 

@@ -4,9 +4,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks {
     
     internal sealed partial class RunScript : Microsoft.BizTalk.XLANGs.BTXEngine.BTXService {
         
-        public static Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations;
         
-        public static Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData;
         
         public Microsoft.XLANGs.Core.StopConditions segment18(Microsoft.XLANGs.Core.StopConditions stopOn) {
             Microsoft.XLANGs.Core.Segment p = this._segments[18];

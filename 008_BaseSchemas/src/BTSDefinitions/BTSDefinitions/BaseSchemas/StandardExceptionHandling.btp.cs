@@ -10,7 +10,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks.BaseSchemas {
             
             // declarations
             Microsoft.XLANGs.Core.Segment __seg = _segments[2];
-            Microsoft.XLANGs.Core.Context __ctx = _stateMgrs[2];
+            Microsoft.XLANGs.Core.Context __ctx = (Microsoft.XLANGs.Core.Context)_stateMgrs[2];
             __StandardExceptionHandling_1 __sblock = (__StandardExceptionHandling_1)_stateMgrs[1];
             __Transaction_2_3 __olabdy_2_3 = (__Transaction_2_3)_stateMgrs[3];
             __Transaction_3_2 __olabdy_3_2 = (__Transaction_3_2)_stateMgrs[2];

@@ -3,8 +3,6 @@ using Microsoft.XLANGs.BaseTypes;
 
 namespace Microsoft.Services.ZeroTouch.BuildingBlocks.BaseSchemas
 {
-    [ServiceAttribute((EXLangSAccess)1, (EXLangSServiceInfo)11),ServicePortsAttribute(new EXLangSParameter[]{(EXLangSParameter)162},new System.Type[]{typeof(StandardErrorMessage)},new string [] {"SendStandardExceptionMessage"},new System.Type[]{null}),BPELExportableAttribute(false)]
-    [Serializable]
     public sealed partial class StandardExceptionHandling: Microsoft.BizTalk.XLANGs.BTXEngine.BTXService
     {
         public Microsoft.XLANGs.Core.StopConditions segment1(Microsoft.XLANGs.Core.StopConditions stopOn)

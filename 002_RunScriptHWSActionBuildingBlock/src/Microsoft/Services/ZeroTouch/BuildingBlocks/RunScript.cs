@@ -10,9 +10,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
     
     internal sealed partial class RunScript : Microsoft.BizTalk.XLANGs.BTXEngine.BTXService
     {
-        public static Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations;
         
-        public static Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData;
         
         #region Code for building blocks
         

@@ -34,7 +34,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
             Microsoft.XLANGs.Core.Envelope __envelope__ = null;
             System.Boolean __switchValue0;
             Microsoft.XLANGs.Core.Segment __currentSegment = _segments[1];
-            Microsoft.XLANGs.Core.Context __context = _stateMgrs[1];
+            Microsoft.XLANGs.Core.Context __context = (Microsoft.XLANGs.Core.Context)_stateMgrs[1];
             __RunScript_root_0 __RunScript_root_0 = ((__RunScript_root_0)(_stateMgrs[0]));
             __RunScript_1 __RunScript_1 = ((__RunScript_1)(_stateMgrs[1]));
             ____scope0_3 ____scope0_3 = ((____scope0_3)(_stateMgrs[3]));

@@ -6,9 +6,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks {
     
     sealed partial class RunScript : Microsoft.BizTalk.XLANGs.BTXEngine.BTXService {
         
-        public static Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations;
         
-        public static Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData;
         
         /// <summary>
         /// Segment 21

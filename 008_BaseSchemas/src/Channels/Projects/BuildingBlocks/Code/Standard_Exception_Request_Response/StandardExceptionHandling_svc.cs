@@ -1,8 +1,4 @@
 namespace Microsoft.Services.ZeroTouch.BuildingBlocks.BaseSchemas {
-    [System.Serializable()]
-    [Microsoft.XLANGs.BaseTypes.Service((Microsoft.XLANGs.BaseTypes.EXLangSAccess)1, (Microsoft.XLANGs.BaseTypes.EXLangSServiceInfo)11)]
-    [Microsoft.XLANGs.BaseTypes.ServicePorts(new Microsoft.XLANGs.BaseTypes.EXLangSParameter[] {(Microsoft.XLANGs.BaseTypes.EXLangSParameter)162}, new System.Type[] {typeof(StandardErrorMessage)}, new string[] {"SendStandardExceptionMessage"}, new System.Type[] {null})]
-    [Microsoft.XLANGs.BaseTypes.BPELExportable(false)]
     public sealed partial class StandardExceptionHandling : Microsoft.BizTalk.XLANGs.BTXEngine.BTXService {
         public Microsoft.XLANGs.Core.StopConditions segment3(Microsoft.XLANGs.Core.StopConditions stopOn) {
             bool __trackCheck1;

@@ -1,0 +1,156 @@
+using System;
+using System.Configuration;
+using System.Diagnostics;
+using System.IO;
+using System.Xml;
+using System.Xml.Serialization;
+using Microsoft.Services.ZeroTouch.ServiceDocuments.ZeroTouchPayload;
+
+namespace Microsoft.Services.ZeroTouch.ServiceObjects.BuildingBlocks
+{
+    // Helpers every action building block uses: settings, logging, XML (de)serialisation of its
+    // parameters and Context, and the Hws_Synchronize message that carries the Context to the next action.
+    [Serializable]
+    public class BuildingBlockUtils
+    {
+        public const string SynchronizationNamespace = "http://microsoft.com/Services/ZeroTouch/BuildingBlocks/Synchronization";
+        public const string StandardExceptionNamespace = "http://Microsoft.Services.ZeroTouch.BuildingBlocks.BaseSchemas.StandardExceptionSchema";
+
+        public string GetAppSettingsValue(string key)
+        {
+            return ConfigurationManager.AppSettings[key];
+        }
+
+        // Debug events are written only when the setting applicationLogLevel is "debug".
+        public void LogBuildingBlockDebugEvent(string message)
+        {
+            if (GetAppSettingsValue("applicationLogLevel") == "debug")
+            {
+                Trace.WriteLine(message, "ZeroTouch");
+            }
+        }
+
+        public void LogBuildingBlockErrorEvent(string message)
+        {
+            Trace.TraceError(message);
+        }
+
+        public object DeserializeObject(Type type, string xml)
+        {
+            XmlSerializer serializer = new XmlSerializer(type);
+            using (StringReader reader = new StringReader(xml))
+            {
+                return serializer.Deserialize(reader);
+            }
+        }
+
+        public string SerializeObject(object obj)
+        {
+            XmlSerializer serializer = new XmlSerializer(obj.GetType());
+            XmlSerializerNamespaces namespaces = new XmlSerializerNamespaces();
+            namespaces.Add("", "");
+            XmlWriterSettings settings = new XmlWriterSettings();
+            settings.OmitXmlDeclaration = true;
+            using (StringWriter text = new StringWriter())
+            {
+                using (XmlWriter writer = XmlWriter.Create(text, settings))
+                {
+                    serializer.Serialize(writer, obj, namespaces);
+                }
+                return text.ToString();
+            }
+        }
+
+        public Context GetContextObject(string contextXml)
+        {
+            return (Context)DeserializeObject(typeof(Context), contextXml);
+        }
+
+        // The synchronisation message an independent action starts from: the activation's HwsSection
+        // and the Context it was activated with.
+        public XmlDocument SetupSyncMsgInstance(XmlDocument activationMessage)
+        {
+            XmlNode context = activationMessage.SelectSingleNode("/*[local-name()='HwsMessage']/*[local-name()='Payloads']/*[local-name()='Context']");
+            return BuildSyncMessage(activationMessage, context == null ? null : context.OuterXml);
+        }
+
+        // The synchronisation message an action sends when its work is done: the activation's HwsSection
+        // and the action's Context, marked as the last action's successful outcome.
+        public XmlDocument GetSyncMsgInstance(XmlDocument activationMessage, string serializedContext)
+        {
+            XmlDocument sync = BuildSyncMessage(activationMessage, serializedContext);
+            XmlElement context = (XmlElement)sync.SelectSingleNode("/*/ActionSection/Context");
+            XmlElement status = (XmlElement)context.SelectSingleNode("LastActionStatus");
+            if (status == null)
+            {
+                status = sync.CreateElement("LastActionStatus");
+                context.AppendChild(status);
+            }
+            status.InnerText = "success";
+            return sync;
+        }
+
+        // The mail StandardExceptionHandling sends to the requester (StandardExceptionSchema Root, its elements in this order).
+        public XmlDocument BuildStandardExceptionMessage(string errorNumber, string errorDescription, string errorMessage, string activityFlowID, string serviceName, string serviceID, string requestingUser, string targetUser, string targetDevice)
+        {
+            XmlDocument doc = new XmlDocument();
+            XmlElement root = doc.CreateElement("ns0", "Root", StandardExceptionNamespace);
+            doc.AppendChild(root);
+            string[] names = { "ErrorNumber", "ErrorMessage", "ErrorDescription", "ActivityFlowID", "ServiceName", "ServiceID", "RequestingUser", "TargetUser", "TargetDevice" };
+            string[] values = { errorNumber, errorMessage, errorDescription, activityFlowID, serviceName, serviceID, requestingUser, targetUser, targetDevice };
+            for (int i = 0; i < names.Length; i++)
+            {
+                XmlElement element = doc.CreateElement(names[i]);
+                element.InnerText = values[i] ?? "";
+                root.AppendChild(element);
+            }
+            return doc;
+        }
+
+        // A user's mail address: an address is kept as it is, DOMAIN\user becomes user@DOMAIN.
+        public string GetEMailAddressForUserName(string userName)
+        {
+            if (userName == null || userName.IndexOf('@') >= 0)
+            {
+                return userName;
+            }
+            int slash = userName.IndexOf('\\');
+            if (slash < 0)
+            {
+                return userName;
+            }
+            return userName.Substring(slash + 1) + "@" + userName.Substring(0, slash);
+        }
+
+        // Ends the activity flow the failed action belongs to. The HWS web service that does this is not
+        // reachable here, so the request is logged as an error for the operator.
+        public void InterruptActivityFlow(string actionInstanceID, bool abort)
+        {
+            LogBuildingBlockErrorEvent("Interrupt (" + (abort ? "Abort" : "Rollback") + ") requested for the activity flow of action instance " + actionInstanceID);
+        }
+
+        private static XmlDocument BuildSyncMessage(XmlDocument activationMessage, string contextXml)
+        {
+            XmlDocument sync = new XmlDocument();
+            XmlElement root = sync.CreateElement("ns0", "HwsMessage", SynchronizationNamespace);
+            sync.AppendChild(root);
+            XmlNode activationSection = activationMessage.SelectSingleNode("/*[local-name()='HwsMessage']/*[local-name()='HwsSection']");
+            XmlElement hwsSection = sync.CreateElement("HwsSection");
+            if (activationSection != null)
+            {
+                foreach (XmlNode child in activationSection.ChildNodes)
+                {
+                    hwsSection.AppendChild(sync.ImportNode(child, true));
+                }
+            }
+            hwsSection.SetAttribute("HwsMessageType", "Hws_Synchronize");
+            root.AppendChild(hwsSection);
+            XmlElement actionSection = sync.CreateElement("ActionSection");
+            root.AppendChild(actionSection);
+            XmlDocument context = new XmlDocument();
+            context.LoadXml(string.IsNullOrEmpty(contextXml) ? "<Context/>" : contextXml);
+            actionSection.AppendChild(sync.ImportNode(context.DocumentElement, true));
+            return sync;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace Microsoft.Services.ZeroTouch.ServiceObjects.BuildingBlocks
+{
+    // The .NET type of the plain-text message parts (mail bodies) of the approval and InfoPath mail messages.
+    [Serializable]
+    public class RawString
+    {
+    }
+}
