@@ -34,7 +34,7 @@ public class RunScriptTests : IDisposable
         return name;
     }
 
-    private string Activation(string script, string failureScript)
+    private string Activation(string script, string failureScript, string exceptionRule = "CONTINUEFLOW")
     {
         string xml =
             "<ns0:HwsMessage xmlns:ns0='http://microsoft.com/Services/ZeroTouch/BuildingBlocks/RunScript'>" +
@@ -52,7 +52,7 @@ public class RunScriptTests : IDisposable
             "<NamedScriptParameters><Name>/user:</Name><Value>bob</Value></NamedScriptParameters>" +
             "<NamedScriptParameters><Name>/host:</Name><Value>pc1</Value></NamedScriptParameters>" +
             "<AuditMsg>nightly</AuditMsg>" +
-            "<ExceptionRule><Type>CONTINUEFLOW</Type><RuleParameters/><ExceptionDescription>script failed</ExceptionDescription><ContinueOnException>true</ContinueOnException></ExceptionRule>" +
+            "<ExceptionRule><Type>" + exceptionRule + "</Type><RuleParameters/><ExceptionDescription>script failed</ExceptionDescription><ContinueOnException>true</ContinueOnException></ExceptionRule>" +
             "</RunScript></RunScript></ActionSection>" +
             "<Payloads><Context><ServiceName>Mailbox</ServiceName><ServiceID>7</ServiceID><ActivityFlowID>flow-42</ActivityFlowID>" +
             "<RequestingUser>CORP\\alice</RequestingUser><TargetDevice>pc1</TargetDevice></Context></Payloads>" +
@@ -107,6 +107,17 @@ public class RunScriptTests : IDisposable
         Assert.DoesNotContain("mailto:", output);
         Assert.Contains("SendOrReceiveFinishMessage", output);
         Assert.Matches("instance RunScript [^:]*: completed", output);
+    }
+
+    [Fact]
+    public void AnEndFlowRuleMailsTheRequester()
+    {
+        string script = Script("job.sh", "exit 3\n");
+        string output = Run("RunScript", Activation(script, null, "ENDFLOW"));
+
+        Assert.Contains("operation Operation_1, address mailto:alice@CORP", output);
+        Assert.Contains("<ErrorDescription>script failed</ErrorDescription>", output);
+        Assert.Contains("SMTP.Subject = Zero Touch Service Status Update", output);
     }
 
     [Fact]
