@@ -47,7 +47,7 @@ namespace Microsoft.XLANGs.Core
         internal readonly SegmentCode _code;
         internal readonly int _contextIndex, _index;
         internal int _pending, _progress;
-        internal bool _done, _queued;
+        internal bool _done, _queued, _started;
 
         public Segment(SegmentCode code, int predecessors, int contextIndex, int index)
         {
@@ -60,11 +60,11 @@ namespace Microsoft.XLANGs.Core
 
         public void PredecessorDone(Service svc)
         {
-            if (_pending > 0) _pending--;
-            if (_pending == 0) { _done = false; Service._engine.Schedule(this); }
+            if (_pending == 0) return; // not waiting (e.g. cancelled with its scope)
+            if (--_pending == 0) { _done = false; Service._engine.Schedule(this); }
         }
 
-        public void Reset(int predecessors) { _pending = predecessors; _progress = 0; _done = false; }
+        public void Reset(int predecessors) { _pending = predecessors; _progress = 0; _done = false; _started = false; }
 
         public void RunSegments(Segment[] branches, Service svc)
         {

@@ -177,6 +177,7 @@ namespace Microsoft.XLANGs.Core
             if (seg._queued) return;
             _waiting.Remove(seg);
             seg._queued = true;
+            seg._started = true;
             _queue.Enqueue(seg);
         }
 
@@ -260,10 +261,9 @@ namespace Microsoft.XLANGs.Core
         {
             foreach (Segment s in svc._segments)
             {
-                if (s == null || s._done) continue;
+                if (s == null || s._done || !s._started) continue;
                 Context c = s._contextIndex < svc._stateMgrs.Length ? svc._stateMgrs[s._contextIndex] as Context : null;
                 if (c == null || !c.IsWithin(scope)) continue;
-                if (!s._queued && s._pending == 0 && !_waiting.Contains(s)) continue; // not started
                 s._done = true; s._pending = 0;
                 _waiting.Remove(s);
             }
