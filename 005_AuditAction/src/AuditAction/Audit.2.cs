@@ -11,13 +11,11 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
 {
     sealed internal partial class Audit : global::Microsoft.BizTalk.XLANGs.BTXEngine.BTXService
     {
-        public static Location[] __eventLocations;
-        public static EventData[] __eventData;
 
         public StopConditions segment22(StopConditions stopOn)
         {
             Segment __currentSegment = _segments[22];
-            Context __currentContext = _stateMgrs[7];
+            Context __currentContext = (Context)_stateMgrs[7];
             ____scope8_16 scope8 = (____scope8_16)_stateMgrs[16];
             ____scope9_17 scope9 = (____scope9_17)_stateMgrs[17];
             __TransactAllActionSpecificLogic_7 __ts3 = (__TransactAllActionSpecificLogic_7)_stateMgrs[7];
@@ -156,7 +154,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
         {
             
             Segment __currentSegment = _segments[23];
-            Context __currentContext = _stateMgrs[16];
+            Context __currentContext = (Context)_stateMgrs[16];
             ____scope8_16 scope8 = (____scope8_16)_stateMgrs[16];
             __TransactAllActionSpecificLogic_7 __ts3 = (__TransactAllActionSpecificLogic_7)_stateMgrs[7];
             __Audit_1 __ts4 = (__Audit_1)_stateMgrs[1];
@@ -312,7 +310,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
         {
             
             Segment __currentSegment = _segments[24];
-            Context __currentContext = _stateMgrs[17];
+            Context __currentContext = (Context)_stateMgrs[17];
             ____scope9_17 scope9 = (____scope9_17)_stateMgrs[17];
             __TransactAllActionSpecificLogic_7 __ts3 = (__TransactAllActionSpecificLogic_7)_stateMgrs[7];
             __TransactForParallelStatement_4 __ts5 = (__TransactForParallelStatement_4)_stateMgrs[4];
@@ -476,7 +474,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
         public StopConditions segment25(StopConditions stopOn)
         {
             Segment __currentSegment = _segments[25];
-            Context __currentContext = _stateMgrs[7];
+            Context __currentContext = (Context)_stateMgrs[7];
             __TransactAllActionSpecificLogic_7 __ts3 = (__TransactAllActionSpecificLogic_7)_stateMgrs[7];
         switch (__currentSegment.Progress) {
             case (0) :

@@ -1,26 +1,6 @@
 namespace Microsoft.Services.ZeroTouch.BuildingBlocks {
     internal sealed partial class Audit : Microsoft.BizTalk.XLANGs.BTXEngine.BTXService {
         
-        [Microsoft.XLANGs.Core.UserVariableAttribute("ActionActivationPort")]
-        [Microsoft.XLANGs.BaseTypes.PortAttribute(Microsoft.XLANGs.BaseTypes.EXLangSParameter.eImplements)]
-        [Microsoft.XLANGs.BaseTypes.LogicalBindingAttribute()]
-        internal ActionActivationPortType ActionActivationPort;
-        
-        [Microsoft.XLANGs.Core.UserVariableAttribute("ActionDirectBoundInPort")]
-        [Microsoft.XLANGs.BaseTypes.PortAttribute(Microsoft.XLANGs.BaseTypes.EXLangSParameter.eImplements)]
-        [Microsoft.XLANGs.BaseTypes.DirectBindingAttribute()]
-        [Microsoft.XLANGs.BaseTypes.OrderedDeliveryAttribute()]
-        internal ActionDirectBoundPortType ActionDirectBoundInPort;
-        
-        [Microsoft.XLANGs.Core.UserVariableAttribute("ActionInterruptPort")]
-        [Microsoft.XLANGs.BaseTypes.PortAttribute(Microsoft.XLANGs.BaseTypes.EXLangSParameter.eImplements)]
-        [Microsoft.XLANGs.BaseTypes.LogicalBindingAttribute()]
-        internal ActionInterruptPortType ActionInterruptPort;
-        
-        public static Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations;
-        
-        public static Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData;
-        
         public Microsoft.XLANGs.Core.StopConditions segment2(Microsoft.XLANGs.Core.StopConditions stopOn) {
             Microsoft.XLANGs.Core.Envelope envMsg = null;
             Microsoft.XLANGs.Core.Segment segment = this._segments[2];
@@ -240,7 +220,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks {
         public Microsoft.XLANGs.Core.StopConditions segment3(Microsoft.XLANGs.Core.StopConditions stopOn) {
             Microsoft.XLANGs.Core.Segment segment = this._segments[3];
             Microsoft.XLANGs.Core.Context currContext = ((Microsoft.XLANGs.Core.Context)(this._stateMgrs[3]));
-            ___scope0_3 __scope0_3_state = ((___scope0_3)(this._stateMgrs[3]));
+            ____scope0_3 __scope0_3_state = ((____scope0_3)(this._stateMgrs[3]));
             __Audit_1 __Audit_1_state = ((__Audit_1)(this._stateMgrs[1]));
             switch (segment.Progress) {
                 case 0:

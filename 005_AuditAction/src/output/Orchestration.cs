@@ -43,9 +43,9 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
                         {
                             __Container0__.UnrefMessage(__Container0__.__FinishMessageFromSelf);
                         }
-                        __Container0__.__FinishMessageFromSelf = new Microsoft.BizTalk.Hws.HwsSchemas.__messagetype_Microsoft_BizTalk_Hws_HwsSchemas_Hws_Finish("FinishMessageFromSelf", __Container0__);
+                        __Container0__.__FinishMessageFromSelf = new __messagetype_Microsoft_BizTalk_Hws_HwsSchemas_Hws_Finish("FinishMessageFromSelf", __Container0__);
                         __Container0__.RefMessage(__Container0__.__FinishMessageFromSelf);
-                        this.ActionDirectBoundInPort.ReceiveMessage(0, reqEnv0, __Container0__.__FinishMessageFromSelf, null, this._stateMgrs[4], segment);
+                        this.ActionDirectBoundInPort.ReceiveMessage(0, reqEnv0, __Container0__.__FinishMessageFromSelf, null, (Microsoft.XLANGs.Core.Context)this._stateMgrs[4], segment);
                         if (!(PostProgressInc(segment, context, 2)))
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         goto case 2;
@@ -56,9 +56,9 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
                         {
                             __Container0__.UnrefMessage(__Container0__.__InterruptMessage);
                         }
-                        __Container0__.__InterruptMessage = new Microsoft.BizTalk.Hws.HwsSchemas.__messagetype_Microsoft_BizTalk_Hws_HwsSchemas_Hws_Interrupt("InterruptMessage", __Container0__);
+                        __Container0__.__InterruptMessage = new __messagetype_Microsoft_BizTalk_Hws_HwsSchemas_Hws_Interrupt("InterruptMessage", __Container0__);
                         __Container0__.RefMessage(__Container0__.__InterruptMessage);
-                        this.ActionInterruptPort.ReceiveMessage(0, reqEnv0, __Container0__.__InterruptMessage, null, this._stateMgrs[4], segment);
+                        this.ActionInterruptPort.ReceiveMessage(0, reqEnv0, __Container0__.__InterruptMessage, null, (Microsoft.XLANGs.Core.Context)this._stateMgrs[4], segment);
                         if (!(PostProgressInc(segment, context, 5)))
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         goto case 5;
@@ -69,9 +69,9 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
                         {
                             __Container0__.UnrefMessage(__Container0__.__InterruptMessage);
                         }
-                        __Container0__.__InterruptMessage = new Microsoft.BizTalk.Hws.HwsSchemas.__messagetype_Microsoft_BizTalk_Hws_HwsSchemas_Hws_Interrupt("InterruptMessage", __Container0__);
+                        __Container0__.__InterruptMessage = new __messagetype_Microsoft_BizTalk_Hws_HwsSchemas_Hws_Interrupt("InterruptMessage", __Container0__);
                         __Container0__.RefMessage(__Container0__.__InterruptMessage);
-                        this.ActionInterruptPort.ReceiveMessage(0, reqEnv0, __Container0__.__InterruptMessage, null, this._stateMgrs[4], segment);
+                        this.ActionInterruptPort.ReceiveMessage(0, reqEnv0, __Container0__.__InterruptMessage, null, (Microsoft.XLANGs.Core.Context)this._stateMgrs[4], segment);
                         if (!(PostProgressInc(segment, context, 16)))
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         goto case 16;
@@ -82,9 +82,9 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
                         {
                             __Container0__.UnrefMessage(__Container0__.__InterruptMessage);
                         }
-                        __Container0__.__InterruptMessage = new Microsoft.BizTalk.Hws.HwsSchemas.__messagetype_Microsoft_BizTalk_Hws_HwsSchemas_Hws_Interrupt("InterruptMessage", __Container0__);
+                        __Container0__.__InterruptMessage = new __messagetype_Microsoft_BizTalk_Hws_HwsSchemas_Hws_Interrupt("InterruptMessage", __Container0__);
                         __Container0__.RefMessage(__Container0__.__InterruptMessage);
-                        this.ActionInterruptPort.ReceiveMessage(0, reqEnv0, __Container0__.__InterruptMessage, null, this._stateMgrs[4], segment);
+                        this.ActionInterruptPort.ReceiveMessage(0, reqEnv0, __Container0__.__InterruptMessage, null, (Microsoft.XLANGs.Core.Context)this._stateMgrs[4], segment);
                         if (!(PostProgressInc(segment, context, 27)))
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         goto case 27;
@@ -487,7 +487,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
                     goto case 3;
                 case 3:
 #pragma warning disable 618
-                    Microsoft.BizTalk.Hws.HwsSchemas.__messagetype_Microsoft_BizTalk_Hws_HwsSchemas_Hws_Finish __msg0__ = new Microsoft.BizTalk.Hws.HwsSchemas.__messagetype_Microsoft_BizTalk_Hws_HwsSchemas_Hws_Finish("SelfFinishMessage_Out_3", __Scope11__);
+                    __messagetype_Microsoft_BizTalk_Hws_HwsSchemas_Hws_Finish __msg0__ = new __messagetype_Microsoft_BizTalk_Hws_HwsSchemas_Hws_Finish("SelfFinishMessage_Out_3", __Scope11__);
 #pragma warning restore 618
                     __Scope11__.__finishMessageXml_3.UnderlyingXmlDocument.LoadXml("<HwsMessage xmlns=\'http://schemas.microsoft.com/Hws/2003/Hws_Finish\'> <HwsSection Hws" +
                             "MessageType=\'Hws_Finish\' xmlns=\'\'> <ActionInstanceID>ActionInstanceID_0</ActionInstanceI" +
@@ -575,43 +575,6 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
             return Microsoft.XLANGs.Core.StopConditions.Completed;
         }
 
-        #endregion
-
-        #region internal global::Microsoft.Services.ZeroTouch.BuildingBlocks.ActionDirectBoundPortType ActionDirectBoundInPort
-        [Microsoft.XLANGs.BaseTypes.OrderedDeliveryAttribute()]
-        [Microsoft.XLANGs.Core.UserVariableAttribute("ActionDirectBoundInPort")]
-        [Microsoft.XLANGs.BaseTypes.DirectBindingAttribute()]
-        [Microsoft.XLANGs.BaseTypes.PortAttribute(Microsoft.XLANGs.BaseTypes.EXLangSParameter.eImplements)]
-        internal global::Microsoft.Services.ZeroTouch.BuildingBlocks.ActionDirectBoundPortType ActionDirectBoundInPort;
-
-        #endregion
-
-        #region internal global::Microsoft.Services.ZeroTouch.BuildingBlocks.ActionInterruptPortType ActionInterruptPort
-        [Microsoft.XLANGs.BaseTypes.PortAttribute(Microsoft.XLANGs.BaseTypes.EXLangSParameter.eImplements)]
-        [Microsoft.XLANGs.Core.UserVariableAttribute("ActionInterruptPort")]
-        [Microsoft.XLANGs.BaseTypes.LogicalBindingAttribute()]
-        internal global::Microsoft.Services.ZeroTouch.BuildingBlocks.ActionInterruptPortType ActionInterruptPort;
-
-        #endregion
-
-        #region public static Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations
-
-        public static global::Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations;
-
-        #endregion
-
-        #region public static Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData
-
-        public static global::Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData;
-
-        #endregion
-
-        #region Dispatcher methods
-        #region private static Microsoft.XLANGs.Core.CachedObject[] _locations
-        [System.NonSerializedAttribute()]
-        private static Microsoft.XLANGs.Core.CachedObject[] _locations;
-
-        #endregion
         #endregion
     }
 }

@@ -9,8 +9,6 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks {
 #pragma warning disable 848
 
 internal sealed partial class Audit: BTXService {
-	public static Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations;
-	public static Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData;
 	public Microsoft.XLANGs.Core.StopConditions segment12(Microsoft.XLANGs.Core.StopConditions stopOn)
 	{
 		Microsoft.XLANGs.Core.Segment __segment__ = _segments[12];

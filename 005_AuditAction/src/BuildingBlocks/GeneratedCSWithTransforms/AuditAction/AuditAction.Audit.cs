@@ -3,22 +3,9 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks {
     
     internal sealed partial class Audit : Microsoft.BizTalk.XLANGs.BTXEngine.BTXService {
 
-        [Microsoft.XLANGs.BaseTypes.PortAttribute(Microsoft.XLANGs.BaseTypes.EXLangSParameter.eUses)]
-        [Microsoft.XLANGs.Core.UserVariableAttribute("ActionDirectBoundOutPort")]
-        [Microsoft.XLANGs.BaseTypes.DirectBindingAttribute()]
-        [Microsoft.XLANGs.BaseTypes.OrderedDeliveryAttribute()]
-        internal ActionDirectBoundPortType ActionDirectBoundOutPort;
 
         private System.Guid __timeout0__;
 
-        // BPEL Event Locations.
-        public static Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations;
-        
-        // BPEL Event Data.
-        public static Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData;
-        
-        [System.NonSerialized()]
-        private static Microsoft.XLANGs.Core.CachedObject[] _locations;
         
         public Microsoft.XLANGs.Core.StopConditions segment26(Microsoft.XLANGs.Core.StopConditions stopOn) {
             Microsoft.XLANGs.Core.Segment segment = _segments[26];

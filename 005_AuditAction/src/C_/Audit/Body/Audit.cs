@@ -19,11 +19,6 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
 
     internal sealed partial class Audit : Microsoft.BizTalk.XLANGs.BTXEngine.BTXService 
     {
-        [DirectBinding]
-        [OrderedDelivery()]
-        [UserVariable("ActionDirectBoundOutPort")]
-        [Port(EXLangSParameter.eUses)]
-        internal ActionDirectBoundPortType ActionDirectBoundOutPort;
         public StopConditions segment38(StopConditions stopOn)
         {
             Segment seg__ = _segments[38];
@@ -454,7 +449,6 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
             [UserVariable("exceptionObject")]
             internal System.Exception __exceptionObject;
         }
-        public static Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations;
         public static Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData;
     }
 }

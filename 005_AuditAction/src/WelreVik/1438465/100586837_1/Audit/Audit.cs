@@ -5,8 +5,6 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks {
     using System.Globalization;
     using Microsoft.XLANGs.BaseTypes;
     internal sealed partial class Audit : global::Microsoft.BizTalk.XLANGs.BTXEngine.BTXService {
-        public static global::Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations;
-        public static global::Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData;
         #region SegmentScope_10 Code
         public global::Microsoft.XLANGs.Core.StopConditions segment10(global::Microsoft.XLANGs.Core.StopConditions stopOn) {
             global::Microsoft.XLANGs.Core.Segment segment = _segments[10];

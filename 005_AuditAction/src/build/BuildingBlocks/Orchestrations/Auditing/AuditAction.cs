@@ -2,8 +2,6 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
 {
     sealed internal partial class @Audit : Microsoft.BizTalk.XLANGs.BTXEngine.BTXService
     {
-        public static Microsoft.XLANGs.RuntimeTypes.Location[] @__eventLocations;
-        public static Microsoft.XLANGs.RuntimeTypes.EventData[] @__eventData;
 
         public @Microsoft.XLANGs.Core.StopConditions segment18(@Microsoft.XLANGs.Core.StopConditions stopOn)
         {

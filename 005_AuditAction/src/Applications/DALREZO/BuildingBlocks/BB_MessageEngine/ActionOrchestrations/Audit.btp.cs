@@ -11,15 +11,6 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks {
     
     internal sealed partial class Audit : Microsoft.BizTalk.XLANGs.BTXEngine.BTXService {
         
-        [Microsoft.XLANGs.Core.UserVariableAttribute("ActionDirectBoundOutPort")]
-        [Microsoft.XLANGs.BaseTypes.PortAttribute(Microsoft.XLANGs.BaseTypes.EXLangSParameter.eUses)]
-        [Microsoft.XLANGs.BaseTypes.OrderedDeliveryAttribute()]
-        [Microsoft.XLANGs.BaseTypes.DirectBindingAttribute()]
-        internal Microsoft.Services.ZeroTouch.BuildingBlocks.ActionDirectBoundPortType ActionDirectBoundOutPort;
-        
-        public static Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations;
-        
-        public static Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData;
         
         public Microsoft.XLANGs.Core.StopConditions segment32(Microsoft.XLANGs.Core.StopConditions stopOn) {
             Microsoft.XLANGs.Core.Segment s = _segments[32];
@@ -238,7 +229,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks {
                     }
                     goto case 5;
                 case 5:
-                    _stateMgrs[4].RunChildCompensation(s, 7, false, null);
+                    ((Microsoft.XLANGs.Core.Context)_stateMgrs[4]).RunChildCompensation(s, 7, false, null);
                     if (!PostProgressInc(s, pc, 6)) {
                         return Microsoft.XLANGs.Core.StopConditions.Paused;
                     }

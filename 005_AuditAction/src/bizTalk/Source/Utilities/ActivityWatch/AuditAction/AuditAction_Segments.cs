@@ -7,7 +7,6 @@ using Microsoft.XLANGs.Core;
 using Microsoft.XLANGs.BaseTypes;
 using Microsoft.BizTalk.XLANGs.BTXEngine;
 using Microsoft.Services.ZeroTouch;
-using Microsoft.Services.ZeroTouch.ServiceExceptions;
 using Microsoft.Services.ZeroTouch.BuildingBlocks;
 using Microsoft.BizTalk.Hws;
 using Microsoft.BizTalk.HwsUtilities;
@@ -16,23 +15,12 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
 {
    internal sealed partial class Audit : BTXService
    {
-        [DirectBinding]
-        [OrderedDelivery]
-        [UserVariable("ActionDirectBoundOutPort")]
-        [Port(EXLangSParameter.eUses)]
-        internal ActionDirectBoundPortType ActionDirectBoundOutPort;
-    
-        [DirectBinding]
-        [OrderedDelivery]
-        [UserVariable("ActionDirectBoundInPort")]
-        [Port(EXLangSParameter.eImplements)]
-        internal ActionDirectBoundPortType ActionDirectBoundInPort;
         public StopConditions segment5(StopConditions stopOn)
         {
            bool trueValue = true;
            Microsoft.XLANGs.Core.Envelope envelope;
            Microsoft.XLANGs.Core.Segment segment = this._segments[5];
-           Microsoft.XLANGs.Core.Context context = this._stateMgrs[4];
+           Microsoft.XLANGs.Core.Context context = (Microsoft.XLANGs.Core.Context)this._stateMgrs[4];
            Audit.__Transaction_4_18 transaction4 = (Audit.__Transaction_4_18)this._stateMgrs[18];
            Audit.__TransactAllActionSpecificLogic_7 actionLogic = (Audit.__TransactAllActionSpecificLogic_7)this._stateMgrs[7];
            Audit.__Transaction_2_6 transaction2 = (Audit.__Transaction_2_6)this._stateMgrs[6];
@@ -109,7 +97,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
         
                        parallelStatement.__FinishMessageFromParent = new __messagetype_Microsoft_BizTalk_Hws_HwsSchemas_Hws_Finish("FinishMessageFromParent", parallelStatement);
                        parallelStatement.RefMessage(parallelStatement.__FinishMessageFromParent);
-                       this.ActionDirectBoundInPort.ReceiveMessage(0, envelope, parallelStatement.__FinishMessageFromParent, ((Microsoft.XLANGs.Core.Correlation[])(null)), this._stateMgrs[4], segment);
+                       this.ActionDirectBoundInPort.ReceiveMessage(0, envelope, parallelStatement.__FinishMessageFromParent, ((Microsoft.XLANGs.Core.Correlation[])(null)), (Microsoft.XLANGs.Core.Context)this._stateMgrs[4], segment);
                        if (!(this.PostProgressInc(segment, context, 4)))
         
                        {
@@ -127,7 +115,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
         
                        parallelStatement.__SyncMessage = new __messagetype_Microsoft_Services_ZeroTouch_BuildingBlocks_BaseSchemas_Hws_Synchronize("SyncMessage", parallelStatement);
                        parallelStatement.RefMessage(parallelStatement.__SyncMessage);
-                       this.ActionDirectBoundInPort.ReceiveMessage(1, envelope, parallelStatement.__SyncMessage, ((Microsoft.XLANGs.Core.Correlation[])(null)), this._stateMgrs[4], segment);
+                       this.ActionDirectBoundInPort.ReceiveMessage(1, envelope, parallelStatement.__SyncMessage, ((Microsoft.XLANGs.Core.Correlation[])(null)), (Microsoft.XLANGs.Core.Context)this._stateMgrs[4], segment);
                        if (!(this.PostProgressInc(segment, context, 13)))
                        {
                           return StopConditions.Paused;
@@ -511,15 +499,12 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
            return StopConditions.Completed;
         }
    
-                public static Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData;
-   
-                public static Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations;
                 [global::System.NonSerialized]
                 private static Microsoft.XLANGs.Core.CachedObject[] _locations;
         public StopConditions segment6(StopConditions stopOn)
         {
            Microsoft.XLANGs.Core.Segment segment = this._segments[6];
-           Microsoft.XLANGs.Core.Context context = this._stateMgrs[5];
+           Microsoft.XLANGs.Core.Context context = (Microsoft.XLANGs.Core.Context)this._stateMgrs[5];
            Audit.____scope1_5 scope1 = (Audit.____scope1_5)this._stateMgrs[5];
            Audit.__Audit_1 auditBody = (Audit.__Audit_1)this._stateMgrs[1];
            switch (segment.Progress)

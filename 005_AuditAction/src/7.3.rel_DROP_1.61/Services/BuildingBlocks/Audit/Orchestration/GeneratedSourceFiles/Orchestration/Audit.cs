@@ -9,8 +9,6 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
     #region Service Class
     internal sealed partial class Audit : Microsoft.BizTalk.XLANGs.BTXEngine.BTXService
     {
-        public static Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations;
-        public static Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData;
         public Microsoft.XLANGs.Core.StopConditions segment7(Microsoft.XLANGs.Core.StopConditions stopOn) {
             Microsoft.XLANGs.Core.Segment segment = _segments[7];
             Microsoft.XLANGs.Core.Context stateMgr = ((Microsoft.XLANGs.Core.Context)(_stateMgrs[6]));
