@@ -97,7 +97,7 @@ public class AuditTests : IDisposable
 
         string output = RunExample("Audit", activation);
 
-        Assert.Contains("tblAuditLog", output);
+        Assert.Contains("(SendToAuditTable)", output);
         Assert.Contains("Mailbox request received", output);
         List<EventLogEntry> entries = AuditActionEntries();
         Assert.Equal(2, entries.Count);
