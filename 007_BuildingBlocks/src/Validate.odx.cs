@@ -31,11 +31,6 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
 		[Microsoft.XLANGs.BaseTypes.LogicalBinding]
 		internal ActionInterruptPortType ActionInterruptPort;
 
-
-		//Event Location Array 
-		public static Location[] __eventLocations;
-		//Event Data Array
-		public static EventData[] __eventData;
 		public StopConditions segment2(StopConditions stopOn)
 		{
 			Envelope env = null;

@@ -2,18 +2,6 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
 { 
   internal sealed partial class ValidateAction : Microsoft.BizTalk.XLANGs.BTXEngine.BTXService
   { 
-    // Variables
-    [Microsoft.XLANGs.Core.UserVariable("ActionDirectBoundOutPort")]
-    [Microsoft.XLANGs.BaseTypes.Port(Microsoft.XLANGs.BaseTypes.EXLangSParameter.eUses)]
-    [Microsoft.XLANGs.BaseTypes.DirectBinding()]
-    [Microsoft.XLANGs.BaseTypes.OrderedDelivery()]
-    internal ActionDirectBoundPortType ActionDirectBoundOutPort;
-    // Locations
-    public static Microsoft.XLANGs.RuntimeTypes.Location[]   __eventLocations;
-    
-    // Event Data
-    public static Microsoft.XLANGs.RuntimeTypes.EventData[]  __eventData;
-    
     // Segments
     public Microsoft.XLANGs.Core.StopConditions segment24(Microsoft.XLANGs.Core.StopConditions stopOn)
     {

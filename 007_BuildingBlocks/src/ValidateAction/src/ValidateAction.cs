@@ -7,23 +7,6 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks {
     using System.Xml.Xsl;
     internal sealed partial class ValidateAction : Microsoft.BizTalk.XLANGs.BTXEngine.BTXService {
         
-        [Microsoft.XLANGs.BaseTypes.PortAttribute(((Microsoft.XLANGs.BaseTypes.EXLangSParameter)(64)))]
-        [Microsoft.XLANGs.Core.UserVariableAttribute("ActionInterruptPort")]
-        [Microsoft.XLANGs.BaseTypes.LogicalBindingAttribute()]
-        internal ActionInterruptPortType ActionInterruptPort;
-        
-        [Microsoft.XLANGs.Core.UserVariableAttribute("ActionDirectBoundInPort")]
-        [Microsoft.XLANGs.BaseTypes.DirectBindingAttribute()]
-        [Microsoft.XLANGs.BaseTypes.PortAttribute(((Microsoft.XLANGs.BaseTypes.EXLangSParameter)(64)))]
-        [Microsoft.XLANGs.BaseTypes.OrderedDeliveryAttribute()]
-        internal ActionDirectBoundPortType ActionDirectBoundInPort;
-        public static Location[] __eventLocations;
-        
-        public static EventData[] __eventData;
-        
-        [NonSerialized()]
-        private static CachedObject[] _locations;
-        
         public Microsoft.XLANGs.Core.StopConditions segment17(Microsoft.XLANGs.Core.StopConditions stopOn) {
             Microsoft.XLANGs.Core.Envelope __envelope = null;
             Microsoft.XLANGs.Core.Segment __currentSegment = _segments[17];

@@ -14,16 +14,6 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
 {
 	internal sealed partial class ValidateAction : BTXService
 	{
-		[UserVariable("ActionDirectBoundOutPort")]
-		[Microsoft.XLANGs.BaseTypes.Port(Microsoft.XLANGs.BaseTypes.EXLangSParameter.eUses)]
-		[Microsoft.XLANGs.BaseTypes.DirectBinding]
-		[Microsoft.XLANGs.BaseTypes.OrderedDelivery]
-		internal ActionDirectBoundPortType ActionDirectBoundOutPort;
-
-		public static Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations;
-
-		public static Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData;
-
 		public Microsoft.XLANGs.Core.StopConditions segment19(Microsoft.XLANGs.Core.StopConditions stopOn) 
 		{
 			Microsoft.XLANGs.Core.Segment __localsegment = _segments[19];

@@ -7,31 +7,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks {
     [System.NonSerializedAttribute()]
     private static System.Guid[] _convoySetIds;
     
-    [Microsoft.XLANGs.BaseTypes.LogicalBinding()]
-    [Microsoft.XLANGs.Core.UserVariable("ActionActivationPort")]
-    [Microsoft.XLANGs.BaseTypes.Port(Microsoft.XLANGs.BaseTypes.EXLangSParameter.In)]
-    internal Microsoft.Services.ZeroTouch.BuildingBlocks.ActionActivationPortType ActionActivationPort;
-    
-    [Microsoft.XLANGs.BaseTypes.DirectBinding()]
-    [Microsoft.XLANGs.BaseTypes.Port(Microsoft.XLANGs.BaseTypes.EXLangSParameter.InOut)]
-    [Microsoft.XLANGs.Core.UserVariable("ActionDirectBoundOutPort")]
-    [Microsoft.XLANGs.BaseTypes.OrderedDelivery()]
-    internal Microsoft.Services.ZeroTouch.BuildingBlocks.ActionDirectBoundPortType ActionDirectBoundOutPort;
-    
-    [Microsoft.XLANGs.BaseTypes.DirectBinding()]
-    [Microsoft.XLANGs.BaseTypes.Port(Microsoft.XLANGs.BaseTypes.EXLangSParameter.In)]
-    [Microsoft.XLANGs.Core.UserVariable("ActionDirectBoundInPort")]
-    [Microsoft.XLANGs.BaseTypes.OrderedDelivery()]
-    internal Microsoft.Services.ZeroTouch.BuildingBlocks.ActionDirectBoundPortType ActionDirectBoundInPort;
-    
-    [Microsoft.XLANGs.BaseTypes.Port(Microsoft.XLANGs.BaseTypes.EXLangSParameter.In)]
-    [Microsoft.XLANGs.BaseTypes.LogicalBinding()]
-    [Microsoft.XLANGs.Core.UserVariable("ActionInterruptPort")]
-    internal Microsoft.Services.ZeroTouch.BuildingBlocks.ActionInterruptPortType ActionInterruptPort;
-    
     public static Microsoft.XLANGs.Core.PortInfo[] _portInfo;
-    
-    public static Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations;
     
     public static int[][] __progressLocations;
     

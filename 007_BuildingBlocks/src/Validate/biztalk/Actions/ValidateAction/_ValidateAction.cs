@@ -16,19 +16,8 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
 
     using Microsoft.BizTalk.XLANGs.BTXEngine;
     
-    [Microsoft.XLANGs.BaseTypes.ServicePortsAttribute(new Microsoft.XLANGs.BaseTypes.EXLangSParameter[] {(Microsoft.XLANGs.BaseTypes.EXLangSParameter.ePort | Microsoft.XLANGs.BaseTypes.EXLangSParameter.eImplements), (Microsoft.XLANGs.BaseTypes.EXLangSParameter.ePort | Microsoft.XLANGs.BaseTypes.EXLangSParameter.eUses), (Microsoft.XLANGs.BaseTypes.EXLangSParameter.ePort | Microsoft.XLANGs.BaseTypes.EXLangSParameter.eImplements), (Microsoft.XLANGs.BaseTypes.EXLangSParameter.ePort | Microsoft.XLANGs.BaseTypes.EXLangSParameter.eImplements)}, new System.Type[] {typeof(Microsoft.Services.ZeroTouch.BuildingBlocks.ActionActivationPortType), typeof(Microsoft.Services.ZeroTouch.BuildingBlocks.ActionDirectBoundPortType), typeof(Microsoft.Services.ZeroTouch.BuildingBlocks.ActionDirectBoundPortType), typeof(Microsoft.Services.ZeroTouch.BuildingBlocks.ActionInterruptPortType)}, new string[] {@"ActionActivationPort", @"ActionDirectBoundOutPort", @"ActionDirectBoundInPort", @"ActionInterruptPort"}, new System.Type[] {default(System.Type), default(System.Type), default(System.Type), default(System.Type)})]
-    [System.Serializable()]
-    [Microsoft.XLANGs.BaseTypes.ServiceAttribute(Microsoft.XLANGs.BaseTypes.EXLangSAccess.eInternal, Microsoft.XLANGs.BaseTypes.EXLangSServiceInfo.eDirectSubscription)]
-    [Microsoft.XLANGs.BaseTypes.StaticSubscriptionAttribute(0, @"ActionActivationPort", @"ActivationOperation", -1, 0, true)]
-    [Microsoft.XLANGs.BaseTypes.StaticConvoyAttribute(0, new System.Type[] {typeof(Microsoft.Services.ZeroTouch.ServiceObjects.BuildingBlocks.ActionInstanceInterruptCorrelation)})]
-    [Microsoft.XLANGs.BaseTypes.BPELExportableAttribute(false)]
-    [Microsoft.XLANGs.BaseTypes.ServiceCallTreeAttribute(new System.Type[] {}, new System.Type[] {}, new System.Type[] {})]
     internal sealed partial class ValidateAction : Microsoft.BizTalk.XLANGs.BTXEngine.BTXService
     {
-        public static Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations;
-        
-        public static Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData;
-        
         public StopConditions segment8(StopConditions stopOn)
         {
             Segment segment8_exec = this._segments[8];

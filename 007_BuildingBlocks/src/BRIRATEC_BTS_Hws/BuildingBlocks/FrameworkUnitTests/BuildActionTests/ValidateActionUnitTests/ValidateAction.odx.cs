@@ -3,25 +3,6 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks {
     
     internal sealed partial class ValidateAction : Microsoft.BizTalk.XLANGs.BTXEngine.BTXService {
         
-        public static Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations;
-        
-        public static Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData;
-
-        [Microsoft.XLANGs.BaseTypes.PortAttribute(Microsoft.XLANGs.BaseTypes.EXLangSParameter.eUses)]
-        [Microsoft.XLANGs.BaseTypes.OrderedDeliveryAttribute()]
-        [Microsoft.XLANGs.BaseTypes.DirectBindingAttribute()]
-        [Microsoft.XLANGs.Core.UserVariableAttribute(@"ActionDirectBoundOutPort")]
-        internal Microsoft.Services.ZeroTouch.BuildingBlocks.ActionDirectBoundPortType ActionDirectBoundOutPort;
-
-        [Microsoft.XLANGs.Core.UserVariableAttribute(@"ActionDirectBoundInPort")]
-        [Microsoft.XLANGs.BaseTypes.PortAttribute(Microsoft.XLANGs.BaseTypes.EXLangSParameter.eImplements)]
-        [Microsoft.XLANGs.BaseTypes.OrderedDeliveryAttribute()]
-        [Microsoft.XLANGs.BaseTypes.DirectBindingAttribute()]
-        internal Microsoft.Services.ZeroTouch.BuildingBlocks.ActionDirectBoundPortType ActionDirectBoundInPort;
-        
-        [System.NonSerialized()]
-        private static Microsoft.XLANGs.Core.CachedObject[] _locations;
-
         public Microsoft.XLANGs.Core.StopConditions segment5(Microsoft.XLANGs.Core.StopConditions stopOn) {
             Microsoft.XLANGs.Core.Envelope tokenEnvelope_5_6 = null;
             Microsoft.XLANGs.Core.Segment segment = _segments[5];

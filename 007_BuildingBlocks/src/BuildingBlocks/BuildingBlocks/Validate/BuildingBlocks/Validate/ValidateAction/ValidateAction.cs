@@ -8,8 +8,6 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
     using Microsoft.XLANGs.BaseTypes;
     internal sealed partial class ValidateAction : Microsoft.BizTalk.XLANGs.BTXEngine.BTXService
     {
-        public static Microsoft.XLANGs.RuntimeTypes.Location [] __eventLocations;
-        public static Microsoft.XLANGs.RuntimeTypes.EventData [] __eventData;
         
         public StopConditions segment10(StopConditions stopOn)
         {
