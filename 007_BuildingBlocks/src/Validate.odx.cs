@@ -8,8 +8,6 @@ using Microsoft.XLANGs.RuntimeTypes;
 using System.Xml.XPath;
 using Microsoft.Services.ZeroTouch.ServiceDocuments;
 using Microsoft.Services.ZeroTouch.ServiceDocuments.ZeroTouchPayload;
-using Microsoft.Services.ZeroTouch.ServiceDocuments.ActivityFlow;
-using Microsoft.Services.ZeroTouch.ServiceDocuments.ZeroTouchSchedule;
 using Microsoft.BizTalk.Hws.HwsPromotedProperties;
 using Microsoft.BizTalk.Hws.TemplateExceptions;
 

@@ -6,7 +6,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
     public Microsoft.XLANGs.Core.StopConditions segment24(Microsoft.XLANGs.Core.StopConditions stopOn)
     {
       Microsoft.XLANGs.Core.Segment __s          = _segments[24];
-      Microsoft.XLANGs.Core.Context __currentCtx = _stateMgrs[17];
+      Microsoft.XLANGs.Core.Context __currentCtx = (Microsoft.XLANGs.Core.Context)_stateMgrs[17];
       __ValidateAction_root_0 __svcCtx           = (__ValidateAction_root_0)_stateMgrs[0];
       ____scope9_17 __scopeCtx_17                = (____scope9_17)_stateMgrs[17];
       ____scope8_16 __scopeCtx_16                = (____scope8_16)_stateMgrs[16];
@@ -86,7 +86,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
     public Microsoft.XLANGs.Core.StopConditions segment25(Microsoft.XLANGs.Core.StopConditions stopOn)
     {
       Microsoft.XLANGs.Core.Segment __s          = _segments[25];
-      Microsoft.XLANGs.Core.Context __currentCtx = _stateMgrs[17];
+      Microsoft.XLANGs.Core.Context __currentCtx = (Microsoft.XLANGs.Core.Context)_stateMgrs[17];
       ____scope9_17 __scopeCtx_17                = (____scope9_17)_stateMgrs[17];
       switch (__s.Progress)
       {
@@ -175,7 +175,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
     public Microsoft.XLANGs.Core.StopConditions segment26(Microsoft.XLANGs.Core.StopConditions stopOn)
     {
       Microsoft.XLANGs.Core.Segment __s          = _segments[26];
-      Microsoft.XLANGs.Core.Context __currentCtx = _stateMgrs[4];
+      Microsoft.XLANGs.Core.Context __currentCtx = (Microsoft.XLANGs.Core.Context)_stateMgrs[4];
       ____scope10_18 __scopeCtx_18               = (____scope10_18)_stateMgrs[18];
       #pragma warning disable 0219
       __TransactAllActionSpecificLogic_7 __transactCtx_7 = (__TransactAllActionSpecificLogic_7)_stateMgrs[7];
@@ -317,7 +317,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
     public Microsoft.XLANGs.Core.StopConditions segment27(Microsoft.XLANGs.Core.StopConditions stopOn)
     {
       Microsoft.XLANGs.Core.Segment __s                = _segments[27];
-      Microsoft.XLANGs.Core.Context __currentCtx       = _stateMgrs[18];
+      Microsoft.XLANGs.Core.Context __currentCtx       = (Microsoft.XLANGs.Core.Context)_stateMgrs[18];
       #pragma warning disable 0219
       ____scope11_19 __scopeCtx_19 = (____scope11_19)_stateMgrs[19];
       #pragma warning restore 0219
@@ -448,7 +448,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
     public Microsoft.XLANGs.Core.StopConditions segment28(Microsoft.XLANGs.Core.StopConditions stopOn)
     {
       Microsoft.XLANGs.Core.Segment __s          = _segments[28];
-      Microsoft.XLANGs.Core.Context __currentCtx = _stateMgrs[19];
+      Microsoft.XLANGs.Core.Context __currentCtx = (Microsoft.XLANGs.Core.Context)_stateMgrs[19];
       ____scope11_19 __scopeCtx_19               = (____scope11_19)_stateMgrs[19];
       #pragma warning disable 0219
       ____scope10_18 __scopeCtx_18 = (____scope10_18)_stateMgrs[18];
@@ -530,7 +530,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
     public Microsoft.XLANGs.Core.StopConditions segment29(Microsoft.XLANGs.Core.StopConditions stopOn)
     {
       Microsoft.XLANGs.Core.Segment __s          = _segments[29];
-      Microsoft.XLANGs.Core.Context __currentCtx = _stateMgrs[19];
+      Microsoft.XLANGs.Core.Context __currentCtx = (Microsoft.XLANGs.Core.Context)_stateMgrs[19];
       ____scope11_19 __scopeCtx_19               = (____scope11_19)_stateMgrs[19];
       switch (__s.Progress)
       {

@@ -7,8 +7,6 @@ using Microsoft.XLANGs.Core;
 using Microsoft.XLANGs.BaseTypes;
 using Microsoft.BizTalk.XLANGs.BTXEngine;
 using Microsoft.Services.ZeroTouch.ServiceObjects;
-using Microsoft.Services.ZeroTouch.ServiceObjects.CommFramework;
-using Microsoft.Services.ZeroTouch.ServiceObjects.Util;
 
 namespace Microsoft.Services.ZeroTouch.BuildingBlocks
 {
@@ -17,7 +15,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
 		public Microsoft.XLANGs.Core.StopConditions segment19(Microsoft.XLANGs.Core.StopConditions stopOn) 
 		{
 			Microsoft.XLANGs.Core.Segment __localsegment = _segments[19];
-			Microsoft.XLANGs.Core.Context __localstate = _stateMgrs[14];
+			Microsoft.XLANGs.Core.Context __localstate = (Microsoft.XLANGs.Core.Context)_stateMgrs[14];
 			ValidateAction.____scope7_15 __stateMgr15__ = (ValidateAction.____scope7_15)_stateMgrs[15];
 			ValidateAction.____scope6_14 __stateMgr14__ = (ValidateAction.____scope6_14)_stateMgrs[14];
 			ValidateAction.__TransactForParallelStatement_4 __stateMgr4__ = (ValidateAction.__TransactForParallelStatement_4)_stateMgrs[4];
@@ -104,7 +102,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
 		public Microsoft.XLANGs.Core.StopConditions segment20(Microsoft.XLANGs.Core.StopConditions stopOn) 
 		{
 			Microsoft.XLANGs.Core.Segment __localsegment = _segments[20];
-			Microsoft.XLANGs.Core.Context __localstate = _stateMgrs[15];
+			Microsoft.XLANGs.Core.Context __localstate = (Microsoft.XLANGs.Core.Context)_stateMgrs[15];
 			ValidateAction.____scope7_15 __stateMgr15__ = (ValidateAction.____scope7_15)_stateMgrs[15];
 			ValidateAction.____scope6_14 __stateMgr14__ = (ValidateAction.____scope6_14)_stateMgrs[14];
 			ValidateAction.__ValidateAction_root_0 __stateMgr0__ = (ValidateAction.__ValidateAction_root_0)_stateMgrs[0];
@@ -155,7 +153,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
 		public Microsoft.XLANGs.Core.StopConditions segment21(Microsoft.XLANGs.Core.StopConditions stopOn) 
 		{
 			Microsoft.XLANGs.Core.Segment __localsegment = _segments[21];
-			Microsoft.XLANGs.Core.Context __localstate = _stateMgrs[15];
+			Microsoft.XLANGs.Core.Context __localstate = (Microsoft.XLANGs.Core.Context)_stateMgrs[15];
 			ValidateAction.____scope7_15 __stateMgr15__ = (ValidateAction.____scope7_15)_stateMgrs[15];
 			switch (__localsegment.Progress)
 			{
@@ -221,7 +219,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
 		public Microsoft.XLANGs.Core.StopConditions segment22(Microsoft.XLANGs.Core.StopConditions stopOn) 
 		{
 			Microsoft.XLANGs.Core.Segment __localsegment = _segments[22];
-			Microsoft.XLANGs.Core.Context __localstate = _stateMgrs[4];
+			Microsoft.XLANGs.Core.Context __localstate = (Microsoft.XLANGs.Core.Context)_stateMgrs[4];
 			ValidateAction.__TransactAllActionSpecificLogic_7 __registeredstateMgr7__ = (ValidateAction.__TransactAllActionSpecificLogic_7)_stateMgrs[7];
 			ValidateAction.__TransactForParallelStatement_4 __stateMgr4__ = (ValidateAction.__TransactForParallelStatement_4)_stateMgrs[4];
 			ValidateAction.____scope8_16 __stateMgr16__ = (ValidateAction.____scope8_16)_stateMgrs[16];
@@ -318,7 +316,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
 		public Microsoft.XLANGs.Core.StopConditions segment23(Microsoft.XLANGs.Core.StopConditions stopOn) 
 		{
 			Microsoft.XLANGs.Core.Segment __localsegment = _segments[23];
-			Microsoft.XLANGs.Core.Context __localstate = _stateMgrs[16];
+			Microsoft.XLANGs.Core.Context __localstate = (Microsoft.XLANGs.Core.Context)_stateMgrs[16];
 			ValidateAction.__TransactForParallelStatement_4 __stateMgr4__ = (ValidateAction.__TransactForParallelStatement_4)_stateMgrs[4];
 			ValidateAction.__ValidateAction_1 __stateMgr1__ = (ValidateAction.__ValidateAction_1)_stateMgrs[1];
 			ValidateAction.____scope9_17 __stateMgr17__ = (ValidateAction.____scope9_17)_stateMgrs[17];

@@ -20,8 +20,8 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
         #region ValidateAction's orchestration's body implementation.
         public StopConditions segment12(StopConditions stopOn) {
             global::Microsoft.XLANGs.Core.Segment currSeg = _segments[12];
-            global::Microsoft.XLANGs.Core.Context activeStateMgr = _stateMgrs[11];
-            global::Microsoft.XLANGs.Core.Context scopeCtx_10 = _stateMgrs[11];
+            global::Microsoft.XLANGs.Core.Context activeStateMgr = (Microsoft.XLANGs.Core.Context)_stateMgrs[11];
+            global::Microsoft.XLANGs.Core.Context scopeCtx_10 = (Microsoft.XLANGs.Core.Context)_stateMgrs[11];
             ____scope3_11 __scope__ = (____scope3_11)_stateMgrs[11];
             __TransactAllActionSpecificLogic_7 ___parent___ = (__TransactAllActionSpecificLogic_7)_stateMgrs[7];
             __ValidateAction_1 ___parent___0 = (__ValidateAction_1)_stateMgrs[1];
@@ -230,8 +230,8 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
     
         public StopConditions segment13(StopConditions stopOn) {
             global::Microsoft.XLANGs.Core.Segment currSeg = _segments[13];
-            global::Microsoft.XLANGs.Core.Context activeStateMgr = _stateMgrs[12];
-            global::Microsoft.XLANGs.Core.Context scopeCtx_11 = _stateMgrs[12];
+            global::Microsoft.XLANGs.Core.Context activeStateMgr = (Microsoft.XLANGs.Core.Context)_stateMgrs[12];
+            global::Microsoft.XLANGs.Core.Context scopeCtx_11 = (Microsoft.XLANGs.Core.Context)_stateMgrs[12];
             ____scope4_12 __scope__ = (____scope4_12)_stateMgrs[12];
             __TransactAllActionSpecificLogic_7 ___parent___0 = (__TransactAllActionSpecificLogic_7)_stateMgrs[7];
             __ValidateAction_1 ___parent___1 = (__ValidateAction_1)_stateMgrs[1];
@@ -422,7 +422,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
     
         public StopConditions segment14(StopConditions stopOn) {
             global::Microsoft.XLANGs.Core.Segment currSeg = _segments[14];
-            global::Microsoft.XLANGs.Core.Context activeStateMgr = _stateMgrs[12];
+            global::Microsoft.XLANGs.Core.Context activeStateMgr = (Microsoft.XLANGs.Core.Context)_stateMgrs[12];
             
             switch (currSeg.Progress)
             {
@@ -467,7 +467,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
     
         public StopConditions segment15(StopConditions stopOn) {
             global::Microsoft.XLANGs.Core.Segment currSeg = _segments[15];
-            global::Microsoft.XLANGs.Core.Context activeStateMgr = _stateMgrs[7];
+            global::Microsoft.XLANGs.Core.Context activeStateMgr = (Microsoft.XLANGs.Core.Context)_stateMgrs[7];
             
             switch (currSeg.Progress)
             {
@@ -513,8 +513,8 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
     
         public StopConditions segment16(StopConditions stopOn) {
             global::Microsoft.XLANGs.Core.Segment currSeg = _segments[16];
-            global::Microsoft.XLANGs.Core.Context activeStateMgr = _stateMgrs[13];
-            global::Microsoft.XLANGs.Core.Context scopeCtx_12 = _stateMgrs[13];
+            global::Microsoft.XLANGs.Core.Context activeStateMgr = (Microsoft.XLANGs.Core.Context)_stateMgrs[13];
+            global::Microsoft.XLANGs.Core.Context scopeCtx_12 = (Microsoft.XLANGs.Core.Context)_stateMgrs[13];
             ____scope5_13 __scope__ = (____scope5_13)_stateMgrs[13];
             __ValidateAction_1 ___parent___1 = (__ValidateAction_1)_stateMgrs[1];
             

@@ -12,7 +12,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
         public StopConditions segment10(StopConditions stopOn)
         {
             Segment s = _segments[10];
-            Context transactAllActionSpecificLogic = _stateMgrs[9];
+            Context transactAllActionSpecificLogic = (Microsoft.XLANGs.Core.Context)_stateMgrs[9];
             ____scope2_9 __scope2_9 = ((____scope2_9)(_stateMgrs[9]));
             __TransactAllActionSpecificLogic_7 __TransactAllActionSpecificLogic_7 = ((__TransactAllActionSpecificLogic_7)(_stateMgrs[7]));
             __ValidateAction_1 __ValidateAction_1 = ((__ValidateAction_1)(_stateMgrs[1]));
@@ -117,7 +117,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
         public StopConditions segment11(StopConditions stopOn)
         {
             Segment s = _segments[11];
-            Context transaction_1_10 = _stateMgrs[10];
+            Context transaction_1_10 = (Microsoft.XLANGs.Core.Context)_stateMgrs[10];
             __Transaction_1_10 __Transaction_1_10 = ((__Transaction_1_10)(_stateMgrs[10]));
             __TransactAllActionSpecificLogic_7 __TransactAllActionSpecificLogic_7 = ((__TransactAllActionSpecificLogic_7)(_stateMgrs[7]));
             __ValidateAction_1 __ValidateAction_1 = ((__ValidateAction_1)(_stateMgrs[1]));
