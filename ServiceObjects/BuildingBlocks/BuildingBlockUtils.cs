@@ -129,6 +129,13 @@ namespace Microsoft.Services.ZeroTouch.ServiceObjects.BuildingBlocks
             LogBuildingBlockErrorEvent("Interrupt (" + (abort ? "Abort" : "Rollback") + ") requested for the activity flow of action instance " + actionInstanceID);
         }
 
+        // The document a rules-engine XML fact (a TypedXmlDocument) holds once the policy has run over it.
+        public XmlDocument GetDocumentFromRulesEngineObject(object rulesEngineObject)
+        {
+            XmlNode node = ((Microsoft.RuleEngine.TypedXmlDocument)rulesEngineObject).Document;
+            return node as XmlDocument ?? node.OwnerDocument;
+        }
+
         private static XmlDocument BuildSyncMessage(XmlDocument activationMessage, string contextXml)
         {
             XmlDocument sync = new XmlDocument();
