@@ -8,8 +8,6 @@ using Microsoft.XLANGs.RuntimeTypes;
 using System.Xml.XPath;
 using Microsoft.Services.ZeroTouch.ServiceDocuments;
 using Microsoft.Services.ZeroTouch.ServiceDocuments.ZeroTouchPayload;
-using Microsoft.Services.ZeroTouch.ServiceDocuments.ActivityFlow;
-using Microsoft.Services.ZeroTouch.ServiceDocuments.ZeroTouchSchedule;
 using Microsoft.BizTalk.Hws.HwsPromotedProperties;
 using Microsoft.BizTalk.Hws.TemplateExceptions;
 
@@ -31,11 +29,6 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
 		[Microsoft.XLANGs.BaseTypes.LogicalBinding]
 		internal ActionInterruptPortType ActionInterruptPort;
 
-
-		//Event Location Array 
-		public static Location[] __eventLocations;
-		//Event Data Array
-		public static EventData[] __eventData;
 		public StopConditions segment2(StopConditions stopOn)
 		{
 			Envelope env = null;
