@@ -3,20 +3,11 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks {
     internal sealed partial class Billing : Microsoft.BizTalk.XLANGs.BTXEngine.BTXService {
         
         /* port instantiations section */
-        [Microsoft.XLANGs.Core.UserVariable("ActionDirectBoundOutPort")]
-        [Microsoft.XLANGs.BaseTypes.OrderedDelivery]
-        [Microsoft.XLANGs.BaseTypes.DirectBinding]
-        [Microsoft.XLANGs.BaseTypes.Port(Microsoft.XLANGs.BaseTypes.EXLangSParameter.eUses)]
-        internal ActionDirectBoundPortType ActionDirectBoundOutPort;
         
         private System.Guid __timeout0__;
         
-        public static Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations;
         
-        public static Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData;
         
-        [System.NonSerialized]
-        private static Microsoft.XLANGs.Core.CachedObject[] _locations;
         
         /* segments */
         public Microsoft.XLANGs.Core.StopConditions segment12(Microsoft.XLANGs.Core.StopConditions stopOn) {

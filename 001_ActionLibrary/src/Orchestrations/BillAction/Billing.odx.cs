@@ -5,23 +5,9 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
     internal sealed partial class Billing : Microsoft.BizTalk.XLANGs.BTXEngine.BTXService
     {
         
-        public static Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations;
         
-        public static Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData;
         
-        [System.NonSerializedAttribute()]
-        private static Microsoft.XLANGs.Core.CachedObject[] _locations;
         
-        [Microsoft.XLANGs.BaseTypes.PortAttribute(Microsoft.XLANGs.BaseTypes.EXLangSParameter.eImplements)]
-        [Microsoft.XLANGs.BaseTypes.OrderedDeliveryAttribute()]
-        [Microsoft.XLANGs.BaseTypes.DirectBindingAttribute()]
-        [Microsoft.XLANGs.Core.UserVariableAttribute(@"ActionDirectBoundInPort")]
-        internal ActionDirectBoundPortType ActionDirectBoundInPort;
-
-        [Microsoft.XLANGs.BaseTypes.PortAttribute(Microsoft.XLANGs.BaseTypes.EXLangSParameter.eImplements)]
-        [Microsoft.XLANGs.BaseTypes.LogicalBindingAttribute()]
-        [Microsoft.XLANGs.Core.UserVariableAttribute(@"ActionInterruptPort")]
-        internal ActionInterruptPortType ActionInterruptPort;
 
         public Microsoft.XLANGs.Core.StopConditions segment19(Microsoft.XLANGs.Core.StopConditions stopOn)
         {

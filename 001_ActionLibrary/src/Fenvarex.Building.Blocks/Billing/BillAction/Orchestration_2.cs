@@ -3,17 +3,8 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
     using System;
     using Microsoft.XLANGs.BaseTypes;
     internal sealed partial class Billing : Microsoft.BizTalk.XLANGs.BTXEngine.BTXService {
-        // defines the port instance ActionDirectBoundOutPort
-        // internal declaration of the service port object
-        [Microsoft.XLANGs.BaseTypes.Port(((Microsoft.XLANGs.BaseTypes.EXLangSParameter)(32)))]
-        [Microsoft.XLANGs.BaseTypes.DirectBinding()]
-        [global::Microsoft.XLANGs.BaseTypes.OrderedDelivery()]
-        [Microsoft.XLANGs.Core.UserVariable("ActionDirectBoundOutPort")]
-        internal ActionDirectBoundPortType ActionDirectBoundOutPort;
 
-        public static global::Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations;
 
-        public static global::Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData;
         public Microsoft.XLANGs.Core.StopConditions segment15(Microsoft.XLANGs.Core.StopConditions stopOn) {
             global::Microsoft.XLANGs.Core.Segment pathRoot = this._segments[15];
             Microsoft.XLANGs.Core.Context ctxt = (Microsoft.XLANGs.Core.Context)(this._stateMgrs[14]);

@@ -11,9 +11,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks{
     
     internal sealed partial class Billing : Microsoft.BizTalk.XLANGs.BTXEngine.BTXService {
         
-        public static Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations;
         
-        public static Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData;
         
         public Microsoft.XLANGs.Core.StopConditions segment11(Microsoft.XLANGs.Core.StopConditions stopOn) {
             bool __switchOn;

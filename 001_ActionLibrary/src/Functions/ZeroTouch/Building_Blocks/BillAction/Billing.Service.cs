@@ -3,15 +3,8 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks {
     
     
     internal sealed partial class Billing : Microsoft.BizTalk.XLANGs.BTXEngine.BTXService {
-        public static Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations;
         
-        public static Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData;
         
-        [Microsoft.XLANGs.BaseTypes.PortAttribute(Microsoft.XLANGs.BaseTypes.EXLangSParameter.eUses)]
-        [Microsoft.XLANGs.Core.UserVariableAttribute("ActionDirectBoundOutPort")]
-        [Microsoft.XLANGs.BaseTypes.OrderedDeliveryAttribute()]
-        [Microsoft.XLANGs.BaseTypes.DirectBindingAttribute()]
-        internal ActionDirectBoundPortType ActionDirectBoundOutPort;
         
         public Microsoft.XLANGs.Core.StopConditions segment21(Microsoft.XLANGs.Core.StopConditions stopOn) {
             Microsoft.XLANGs.Core.Segment s = this._segments[21];

@@ -5,23 +5,12 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks {
     internal sealed partial class Billing : Microsoft.BizTalk.XLANGs.BTXEngine.BTXService {
         
         #line 534 ".\Billing.odx"
-        [Microsoft.XLANGs.Core.UserVariableAttribute("ActionDirectBoundOutPort")]
-        [Microsoft.XLANGs.BaseTypes.PortAttribute(((Microsoft.XLANGs.BaseTypes.EXLangSParameter)(32)))]
-        [Microsoft.XLANGs.BaseTypes.DirectBindingAttribute()]
-        [Microsoft.XLANGs.BaseTypes.OrderedDeliveryAttribute()]
-        internal Microsoft.Services.ZeroTouch.BuildingBlocks.ActionDirectBoundPortType ActionDirectBoundOutPort;
         
         #line default
         
         #line 535 ".\Billing.odx"
-        [Microsoft.XLANGs.BaseTypes.PortAttribute(((Microsoft.XLANGs.BaseTypes.EXLangSParameter)(64)))]
-        [Microsoft.XLANGs.BaseTypes.DirectBindingAttribute()]
-        [Microsoft.XLANGs.BaseTypes.OrderedDeliveryAttribute()]
-        [Microsoft.XLANGs.Core.UserVariableAttribute("ActionDirectBoundInPort")]
-        internal Microsoft.Services.ZeroTouch.BuildingBlocks.ActionDirectBoundPortType ActionDirectBoundInPort;
         
         #line default
-        public static Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations;
         
         public static Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData;
         

@@ -8,7 +8,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
 	[Serializable]
 	[BPELExportable(false)]
 	[Service(EXLangSAccess.eInternal, EXLangSServiceInfo.eLongRunning)]
-	[ServicePorts(new EXLangSParameter [] {EXLangSParameter.ePort|EXLangSParameter.eImplements, EXLangSParameter.ePort|EXLangSParameter.eUses, EXLangSParameter.ePort|EXLangSParameter.eImplements, EXLangSParameter.ePort|EXLangSParameter.eUses, EXLangSParameter.ePort|EXLangSParameter.eImplements}, new System.Type [] {typeof (Microsoft.Services.ZeroTouch.BuildingBlocks.ActionActivationPortType), typeof (Microsoft.Services.ZeroTouch.BuildingBlocks.ActionDirectBoundPortType), typeof (Microsoft.Services.ZeroTouch.BuildingBlocks.ActionDirectBoundPortType), typeof (Microsoft.Services.ZeroTouch.BuildingBlocks.PortType_1), typeof (Microsoft.Services.ZeroTouch.BuildingBlocks.ActionInterruptPortType)}, new string [] {"ActionActivationPort", "ActionDirectBoundOutPort", "ActionDirectBoundInPort", "SendToBillingTable", "ActionInterruptPort"}, new System.Type [] {null, null, null, null, null})]
+	[ServicePorts(new EXLangSParameter [] {EXLangSParameter.ePort|EXLangSParameter.eImplements, EXLangSParameter.ePort|EXLangSParameter.eUses, EXLangSParameter.ePort|EXLangSParameter.eImplements, EXLangSParameter.ePort|EXLangSParameter.eUses, EXLangSParameter.ePort|EXLangSParameter.eImplements}, new System.Type [] {typeof (Microsoft.Services.ZeroTouch.BuildingBlocks.Billing.ActionActivationPortType), typeof (Microsoft.Services.ZeroTouch.BuildingBlocks.ActionDirectBoundPortType), typeof (Microsoft.Services.ZeroTouch.BuildingBlocks.ActionDirectBoundPortType), typeof (Microsoft.Services.ZeroTouch.BuildingBlocks.Billing.PortType_1), typeof (Microsoft.Services.ZeroTouch.BuildingBlocks.ActionInterruptPortType)}, new string [] {"ActionActivationPort", "ActionDirectBoundOutPort", "ActionDirectBoundInPort", "SendToBillingTable", "ActionInterruptPort"}, new System.Type [] {null, null, null, null, null})]
 	[ServiceCallTree(new System.Type [] {}, new System.Type [] {}, new System.Type [] {})]
 	[StaticSubscription(0, "ActionActivationPort", "ActivationOperation", -1, 0, true)]
 	[StaticConvoy(0, new Type [] {typeof(Microsoft.Services.ZeroTouch.BuildingBlocks.ActionInstanceInterruptCorrelation)})]
@@ -17,13 +17,13 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
 		#region Variables to hold state
 		#region Port and message variables.
 		[UserVariable("ActionActivationPort"), Port(EXLangSParameter.eImplements), LogicalBinding()]
-		internal Microsoft.Services.ZeroTouch.BuildingBlocks.ActionActivationPortType ActionActivationPort = null;
+		internal Microsoft.Services.ZeroTouch.BuildingBlocks.Billing.ActionActivationPortType ActionActivationPort = null;
 		[UserVariable("ActionDirectBoundOutPort"), Port(EXLangSParameter.eUses), DirectBinding(), OrderedDelivery()]
 		internal Microsoft.Services.ZeroTouch.BuildingBlocks.ActionDirectBoundPortType ActionDirectBoundOutPort = null;
 		[UserVariable("ActionDirectBoundInPort"), Port(EXLangSParameter.eImplements), DirectBinding(), OrderedDelivery()]
 		internal Microsoft.Services.ZeroTouch.BuildingBlocks.ActionDirectBoundPortType ActionDirectBoundInPort = null;
 		[UserVariable("SendToBillingTable"), Port(EXLangSParameter.eUses), LogicalBinding()]
-		internal Microsoft.Services.ZeroTouch.BuildingBlocks.PortType_1 SendToBillingTable = null;
+		internal Microsoft.Services.ZeroTouch.BuildingBlocks.Billing.PortType_1 SendToBillingTable = null;
 		[UserVariable("ActionInterruptPort"), Port(EXLangSParameter.eImplements), LogicalBinding()]
 		internal Microsoft.Services.ZeroTouch.BuildingBlocks.ActionInterruptPortType ActionInterruptPort = null;
 		#endregion
@@ -130,11 +130,11 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
 			switch (s.Progress)
 			{
 				case 0:
-					this.ActionActivationPort = new Microsoft.Services.ZeroTouch.BuildingBlocks.ActionActivationPortType(0, (Microsoft.XLANGs.Core.IServiceProxy) this);
+					this.ActionActivationPort = new Microsoft.Services.ZeroTouch.BuildingBlocks.Billing.ActionActivationPortType(0, (Microsoft.XLANGs.Core.IServiceProxy) this);
 					this.ActionInterruptPort = new Microsoft.Services.ZeroTouch.BuildingBlocks.ActionInterruptPortType(4, (Microsoft.XLANGs.Core.IServiceProxy) this);
 					this.ActionDirectBoundOutPort = new Microsoft.Services.ZeroTouch.BuildingBlocks.ActionDirectBoundPortType(1, (Microsoft.XLANGs.Core.IServiceProxy) this);
 					this.ActionDirectBoundInPort = new Microsoft.Services.ZeroTouch.BuildingBlocks.ActionDirectBoundPortType(2, (Microsoft.XLANGs.Core.IServiceProxy) this);
-					this.SendToBillingTable = new Microsoft.Services.ZeroTouch.BuildingBlocks.PortType_1(3, (Microsoft.XLANGs.Core.IServiceProxy) this);
+					this.SendToBillingTable = new Microsoft.Services.ZeroTouch.BuildingBlocks.Billing.PortType_1(3, (Microsoft.XLANGs.Core.IServiceProxy) this);
 					c.PrologueCompleted = true;
 					__Billing_root_0_ctx0.__subWrapper0 = new Microsoft.XLANGs.Core.SubscriptionWrapper(ActivationSubGuids[0], this.ActionActivationPort, this);
 					if (!this.PostProgressInc(s, c, 1)) return StopConditions.Paused;

@@ -2,21 +2,6 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
 {
     internal sealed partial class Billing : Microsoft.BizTalk.XLANGs.BTXEngine.BTXService
     {
-        [Microsoft.XLANGs.BaseTypes.PortAttribute(Microsoft.XLANGs.BaseTypes.EXLangSParameter.eImplements)]
-        [Microsoft.XLANGs.BaseTypes.LogicalBindingAttribute()]
-        [Microsoft.XLANGs.Core.UserVariableAttribute("ActionActivationPort")]
-        internal Microsoft.Services.ZeroTouch.BuildingBlocks.ActionActivationPortType ActionActivationPort;
-        [Microsoft.XLANGs.BaseTypes.OrderedDeliveryAttribute()]
-        [Microsoft.XLANGs.BaseTypes.DirectBindingAttribute()]
-        [Microsoft.XLANGs.BaseTypes.PortAttribute(Microsoft.XLANGs.BaseTypes.EXLangSParameter.eImplements)]
-        [Microsoft.XLANGs.Core.UserVariableAttribute("ActionDirectBoundInPort")]
-        internal Microsoft.Services.ZeroTouch.BuildingBlocks.ActionDirectBoundPortType ActionDirectBoundInPort;
-        [Microsoft.XLANGs.BaseTypes.PortAttribute(Microsoft.XLANGs.BaseTypes.EXLangSParameter.eImplements)]
-        [Microsoft.XLANGs.BaseTypes.LogicalBindingAttribute()]
-        [Microsoft.XLANGs.Core.UserVariableAttribute("ActionInterruptPort")]
-        internal Microsoft.Services.ZeroTouch.BuildingBlocks.ActionInterruptPortType ActionInterruptPort;
-        public static Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations;
-        public static Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData;
         public Microsoft.XLANGs.Core.StopConditions segment2(Microsoft.XLANGs.Core.StopConditions stopOn)
         {
             Microsoft.XLANGs.Core.Envelope __envelopeVariable = null;

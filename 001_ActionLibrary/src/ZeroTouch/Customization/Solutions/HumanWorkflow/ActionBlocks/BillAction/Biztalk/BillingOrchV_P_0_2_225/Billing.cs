@@ -14,14 +14,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
 
     internal sealed partial class Billing : Microsoft.BizTalk.XLANGs.BTXEngine.BTXService
     {
-        [Microsoft.XLANGs.BaseTypes.Port((Microsoft.XLANGs.BaseTypes.EXLangSParameter)32)]
-        [Microsoft.XLANGs.BaseTypes.DirectBinding()]
-        [Microsoft.XLANGs.Core.UserVariable("ActionDirectBoundOutPort")]
-        [Microsoft.XLANGs.BaseTypes.OrderedDelivery()]
-        internal Microsoft.Services.ZeroTouch.BuildingBlocks.ActionDirectBoundPortType ActionDirectBoundOutPort;
 
-        public static global::Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations;
-        public static global::Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData;
 
         #region ScopeSegment(0)
         public Microsoft.XLANGs.Core.StopConditions segment26(Microsoft.XLANGs.Core.StopConditions stopOn)
