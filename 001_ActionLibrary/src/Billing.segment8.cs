@@ -583,7 +583,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
                         {
                             return StopConditions.Paused;
                         }
-                        this.SendToBillingTable.SendMessage(0, activelyScopedVar__TransactAllActionSpecificLogic_7.__BillMessage, null, null, segment8context, segment8_exec, Microsoft.XLANGs.Core.ActivityFlags.None);
+                        this.SendToBillingTable.SendMessage(0, activelyScopedVar__TransactAllActionSpecificLogic_7.__BillMessage, ((Microsoft.XLANGs.Core.Correlation[])(null)), ((Microsoft.XLANGs.Core.Correlation[])(null)), segment8context, segment8_exec, Microsoft.XLANGs.Core.ActivityFlags.None);
                         if (((stopOn & StopConditions.OutgoingRqst) == StopConditions.OutgoingRqst))
                         {
                             return StopConditions.OutgoingRqst;

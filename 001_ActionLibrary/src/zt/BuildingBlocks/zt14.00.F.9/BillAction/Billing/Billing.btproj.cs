@@ -1,9 +1,7 @@
 namespace Microsoft.Services.ZeroTouch.BuildingBlocks {
     using System;
-    using System.Workflow.ComponentModel.Serialization;
     using System.Xml;
     using System.Xml.Serialization;
-    using System.Workflow.ComponentModel;
     using Microsoft.XLANGs.BaseTypes;
     using Microsoft.XLANGs.RuntimeTypes;
     using Microsoft.XLANGs.Core;
