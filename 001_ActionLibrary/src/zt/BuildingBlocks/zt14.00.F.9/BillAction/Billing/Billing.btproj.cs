@@ -1,9 +1,7 @@
 namespace Microsoft.Services.ZeroTouch.BuildingBlocks {
     using System;
-    using System.Workflow.ComponentModel.Serialization;
     using System.Xml;
     using System.Xml.Serialization;
-    using System.Workflow.ComponentModel;
     using Microsoft.XLANGs.BaseTypes;
     using Microsoft.XLANGs.RuntimeTypes;
     using Microsoft.XLANGs.Core;
@@ -11,9 +9,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks {
 
     internal sealed partial class Billing : Microsoft.BizTalk.XLANGs.BTXEngine.BTXService {
 
-        public static Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations;
 
-        public static Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData;
 
         public Microsoft.XLANGs.Core.StopConditions segment9(Microsoft.XLANGs.Core.StopConditions stopOn) {
             bool expected = true;
