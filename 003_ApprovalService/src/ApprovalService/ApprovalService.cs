@@ -6,8 +6,6 @@ namespace Microsoft.Services.ZeroTouch.ApprovalService
 	using Microsoft.XLANGs.Core;
 	using Microsoft.XLANGs.BaseTypes;
 	using Microsoft.XLANGs.BaseTypes;
-	using Microsoft.XLANGs.Pipeline;
-	using Microsoft.XLANGs.RuleEngine;
 	using Microsoft.BizTalk.XLANGs.BTXEngine;
 	
 	[Serializable]
