@@ -2,7 +2,9 @@ using System;
 using System.IO;
 using System.Xml;
 using Microsoft.BizTalk.XLANGs.BTXEngine;
+using Microsoft.Services.ZeroTouch.ApprovalService;
 using Microsoft.Services.ZeroTouch.BuildingBlocks;
+using BaseSchemas = Microsoft.Services.ZeroTouch.BuildingBlocks.BaseSchemas;
 using Microsoft.XLANGs.Core;
 using Hws = Microsoft.BizTalk.Hws.HwsPromotedProperties;
 using Xunit;
@@ -23,6 +25,25 @@ public class ApprovalTypesTests : IDisposable
         XmlDocument doc = new XmlDocument();
         doc.Load(path);
         return Envelope.FromXml(doc);
+    }
+
+    [Fact]
+    public void ApproveRequestFileIsReceivedWithItsPromotedActivityFlowInstanceAndRule()
+    {
+        Envelope env = FromFile("approve.xml",
+            "<ns0:Approval xmlns:ns0='http://Microsoft.Services.ZeroTouch.BuildingBlocks.BaseSchemas.ApproveRequest'><ApprovalRules>" +
+            "<ActivityFlowID>flow-7</ActivityFlowID><RuleID>rule-2</RuleID><InstanceID>inst-3</InstanceID><Level>1</Level><Type>Manager</Type>" +
+            "<Rule /><Text>Approve the laptop</Text><Link /><Requester>ann</Requester><Cost>900</Cost><Service>Laptop</Service>" +
+            "<ApprovingActor>bob</ApprovingActor><Result /><Reason /></ApprovalRules></ns0:Approval>");
+        __messagetype_Microsoft_Services_ZeroTouch_BuildingBlocks_BaseSchemas_ApproveRequest msg =
+            new __messagetype_Microsoft_Services_ZeroTouch_BuildingBlocks_BaseSchemas_ApproveRequest("ApproveRequest", null);
+
+        new FileReceive(0, null).ReceiveMessage(0, env, msg, null, (Context)null, null);
+
+        Assert.Equal("flow-7", msg.GetPropertyValueThrows(typeof(BaseSchemas.ActivityFlowID)));
+        Assert.Equal("inst-3", msg.GetPropertyValueThrows(typeof(BaseSchemas.InstanceID)));
+        Assert.Equal("rule-2", msg.GetPropertyValueThrows(typeof(BaseSchemas.RuleID)));
+        Assert.Equal("bob", Part.XPathLoad(msg.part, "string(//ApprovingActor)", typeof(string)));
     }
 
     // The port an ApprovalAction orchestration would receive its activation on: none is in the product.
