@@ -1,10 +1,12 @@
 using System;
+using System.Xml.Serialization;
 
 namespace Microsoft.Services.ZeroTouch.ZeroTouchActionParameters
 {
     // What StandardExceptionHandling does when an action fails (ExceptionRule of an action's parameters):
     // Type CONTINUEFLOW, ENDFLOW, RULE (RuleParameters names the policy) or SCRIPT (RuleParameters names the script).
     [Serializable]
+    [XmlRoot("ExceptionRule", Namespace = "")]
     public class ActionExceptionRule
     {
         public string Type { get; set; }
