@@ -8,16 +8,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks;
 internal sealed partial class SMSAdapter : Microsoft.BizTalk.XLANGs.BTXEngine.BTXService
 {
 
-    [OrderedDelivery]
-    [DirectBinding]
-    [Port(EXLangSParameter.eUses)]
-    [UserVariable("ActionDirectBoundOutPort")]
-    internal ActionDirectBoundPortType ActionDirectBoundOutPort;
     private System.Guid __timeout0__;
-    public static Location[] __eventLocations;
-    public static EventData[] __eventData;
-    [NonSerialized()]
-    private static Microsoft.XLANGs.Core.CachedObject[] _locations;
     public StopConditions segment17(StopConditions stopOn)
     {
         Segment __segment = _segments[17];
@@ -96,7 +87,7 @@ internal sealed partial class SMSAdapter : Microsoft.BizTalk.XLANGs.BTXEngine.BT
                 goto case 7;
             case 7:
 
-                c_scope.__AuditMessageSource = "APPROVAL ACTION";
+                c_scope.__AuditMessageSource = "SMS ADAPTER ACTION";
                 if (PostProgressInc(__segment, __context, 8))
                 {
                     goto case 8;
@@ -115,7 +106,7 @@ internal sealed partial class SMSAdapter : Microsoft.BizTalk.XLANGs.BTXEngine.BT
                 goto case 9;
             case 9:
 
-                c_scope.__AuditMessageText = "Appoval Action Exception for Service Request# " + connector1_instance.__ctx.ActivityFlowID;
+                c_scope.__AuditMessageText = "SMS Adapter Action Exception for Service Request# " + connector1_instance.__ctx.ActivityFlowID;
                 if (PostProgressInc(__segment, __context, 10))
                 {
                     goto case 10;
@@ -141,7 +132,7 @@ internal sealed partial class SMSAdapter : Microsoft.BizTalk.XLANGs.BTXEngine.BT
                 return StopConditions.Paused;
             case 12:
 
-                c_scope.__auditMsg = (string)Part.XPathLoad(connector1_instance.__ActivationMessage.part, "string(/*[local-name()='HwsMessage' and namespace-uri()='http://microsoft.com/Services/ZeroTouch/BuildingBlocks/Approval']/*[local-name()='ActionSection' and namespace-uri()='']/*[local-name()='Approval' and namespace-uri()='']/*[local-name()='ApprovalRules' and namespace-uri()='']/*[local-name()='AuditMsg' and namespace-uri()=''])", typeof(System.String));
+                c_scope.__auditMsg = (string)Part.XPathLoad(connector1_instance.__ActivationMessage.part, "string(/*[local-name()='HwsMessage' and namespace-uri()='http://microsoft.com/Services/ZeroTouch/BuildingBlocks/SMSAdapterAction']/*[local-name()='ActionSection' and namespace-uri()='']/*[local-name()='RunSMS' and namespace-uri()='']/*[local-name()='AuditMsg' and namespace-uri()=''])", typeof(System.String));
                 if (PostProgressInc(__segment, __context, 13))
                 {
                     goto case 13;

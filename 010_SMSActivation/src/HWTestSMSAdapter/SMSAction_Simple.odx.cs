@@ -18,7 +18,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks {
         [Microsoft.XLANGs.Core.UserVariableAttribute("ActionActivationPort")]
         [Microsoft.XLANGs.BaseTypes.PortAttribute(Microsoft.XLANGs.BaseTypes.EXLangSParameter.eImplements)]
         [Microsoft.XLANGs.BaseTypes.LogicalBindingAttribute()]
-        internal Microsoft.Services.ZeroTouch.BuildingBlocks.ActionActivationPortType ActionActivationPort;
+        internal Microsoft.Services.ZeroTouch.BuildingBlocks.SMSAdapter.ActionActivationPortType ActionActivationPort;
 
         [Microsoft.XLANGs.Core.UserVariableAttribute("ActionDirectBoundOutPort")]
         [Microsoft.XLANGs.BaseTypes.PortAttribute(Microsoft.XLANGs.BaseTypes.EXLangSParameter.eUses)]
@@ -190,7 +190,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks {
             __SMSAdapter_1 __context1 = ((__SMSAdapter_1)(base._stateMgrs[1]));
             switch (segment.Progress) {
                 case 0:
-                    this.ActionActivationPort = new Microsoft.Services.ZeroTouch.BuildingBlocks.ActionActivationPortType(0, ((Microsoft.XLANGs.Core.IServiceProxy)(this)));
+                    this.ActionActivationPort = new Microsoft.Services.ZeroTouch.BuildingBlocks.SMSAdapter.ActionActivationPortType(0, ((Microsoft.XLANGs.Core.IServiceProxy)(this)));
                     this.ActionInterruptPort = new Microsoft.Services.ZeroTouch.BuildingBlocks.ActionInterruptPortType(3, ((Microsoft.XLANGs.Core.IServiceProxy)(this)));
                     this.ActionDirectBoundOutPort = new Microsoft.Services.ZeroTouch.BuildingBlocks.ActionDirectBoundPortType(1, ((Microsoft.XLANGs.Core.IServiceProxy)(this)));
                     this.ActionDirectBoundInPort = new Microsoft.Services.ZeroTouch.BuildingBlocks.ActionDirectBoundPortType(2, ((Microsoft.XLANGs.Core.IServiceProxy)(this)));

@@ -34,24 +34,9 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks {
     [ServiceCallTree(new System.Type[] { }, new System.Type[] { }, new System.Type[] { })]
     [Service(EXLangSAccess.eInternal, EXLangSServiceInfo.eLongRunning)]
     internal sealed partial class SMSAdapter : BTXService {
-        [OrderedDelivery]
-        [UserVariableAttribute("ActionDirectBoundOutPort")]
-        [PortAttribute(EXLangSParameter.eUses)]
-        [DirectBinding]
-        internal ActionDirectBoundPortType ActionDirectBoundOutPort;
         
-        [PortAttribute(EXLangSParameter.eImplements)]
-        [DirectBinding]
-        [UserVariableAttribute("ActionDirectBoundInPort")]
-        [OrderedDelivery]
-        internal ActionDirectBoundPortType ActionDirectBoundInPort;
         
-        [UserVariableAttribute("ActionInterruptPort")]
-        [PortAttribute(EXLangSParameter.eImplements)]
-        [LogicalBinding]
-        internal ActionInterruptPortType ActionInterruptPort;
 
-        public static Location[] __eventLocations;
         public static EventData[] __eventData;
         
         [NonSerialized]

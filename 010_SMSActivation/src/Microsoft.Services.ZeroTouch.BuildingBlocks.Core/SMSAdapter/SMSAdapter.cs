@@ -1,9 +1,7 @@
 namespace Microsoft.Services.ZeroTouch.BuildingBlocks {
 sealed internal partial class SMSAdapter : Microsoft.BizTalk.XLANGs.BTXEngine.BTXService {
     
-    public static Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations;
     
-    public static Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData;
     #pragma warning disable 182
     public Microsoft.XLANGs.Core.StopConditions segment14(Microsoft.XLANGs.Core.StopConditions stopOn) {
         Microsoft.XLANGs.Core.Segment segment = this._segments[14];

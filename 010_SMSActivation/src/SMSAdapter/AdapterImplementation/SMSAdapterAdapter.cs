@@ -6,20 +6,6 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
     using Microsoft.XLANGs.Core;
     internal sealed partial class SMSAdapter : Microsoft.BizTalk.XLANGs.BTXEngine.BTXService
     {
-        [OrderedDelivery]
-        [Microsoft.XLANGs.BaseTypes.Port(Microsoft.XLANGs.BaseTypes.EXLangSParameter.eUses)]
-        [DirectBinding]
-        [Microsoft.XLANGs.Core.UserVariable("ActionDirectBoundOutPort")]
-        internal Microsoft.Services.ZeroTouch.BuildingBlocks.ActionDirectBoundPortType ActionDirectBoundOutPort;
-        [OrderedDelivery]
-        [Microsoft.XLANGs.BaseTypes.Port(Microsoft.XLANGs.BaseTypes.EXLangSParameter.eImplements)]
-        [DirectBinding]
-        [Microsoft.XLANGs.Core.UserVariable("ActionDirectBoundInPort")]
-        internal Microsoft.Services.ZeroTouch.BuildingBlocks.ActionDirectBoundPortType ActionDirectBoundInPort;
-        public static Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations;
-        public static Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData;
-        [System.NonSerialized()]
-        private static Microsoft.XLANGs.Core.CachedObject[] _locations;
         public Microsoft.XLANGs.Core.StopConditions segment5(Microsoft.XLANGs.Core.StopConditions stopOn)
         {
             bool matchCond_0 = true;

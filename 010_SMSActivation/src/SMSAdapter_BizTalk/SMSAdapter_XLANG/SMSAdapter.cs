@@ -4,27 +4,12 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
 {
 internal sealed partial class SMSAdapter : Microsoft.BizTalk.XLANGs.BTXEngine.BTXService
 {
-	[Microsoft.XLANGs.BaseTypes.PortAttribute(Microsoft.XLANGs.BaseTypes.EXLangSParameter.eImplements)]
-	[Microsoft.XLANGs.Core.UserVariableAttribute("ActionActivationPort")]
-	[Microsoft.XLANGs.BaseTypes.LogicalBindingAttribute]
-	internal ActionActivationPortType ActionActivationPort;
-	[Microsoft.XLANGs.BaseTypes.PortAttribute(Microsoft.XLANGs.BaseTypes.EXLangSParameter.eImplements)]
-	[Microsoft.XLANGs.BaseTypes.DirectBindingAttribute]
-	[Microsoft.XLANGs.Core.UserVariableAttribute("ActionDirectBoundInPort")]
-	[Microsoft.XLANGs.BaseTypes.OrderedDeliveryAttribute]
-	internal ActionDirectBoundPortType ActionDirectBoundInPort;
-	[Microsoft.XLANGs.Core.UserVariableAttribute("ActionInterruptPort")]
-	[Microsoft.XLANGs.BaseTypes.PortAttribute(Microsoft.XLANGs.BaseTypes.EXLangSParameter.eImplements)]
-	[Microsoft.XLANGs.BaseTypes.LogicalBindingAttribute]
-	internal ActionInterruptPortType ActionInterruptPort;
-	public static Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations;
-	public static Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData;
 
 	public Microsoft.XLANGs.Core.StopConditions segment2(Microsoft.XLANGs.Core.StopConditions stopOn)
 	{
 		Microsoft.XLANGs.Core.Envelope msgEnvelope = null;
 		Microsoft.XLANGs.Core.Segment segment = _segments[2];
-		Microsoft.XLANGs.Core.Context context = _stateMgrs[2];
+		Microsoft.XLANGs.Core.Context context = (Microsoft.XLANGs.Core.Context)_stateMgrs[2];
 	
 		__SMSAdapter_root_0 rootContext = ((__SMSAdapter_root_0)_stateMgrs[0]);
  		__TransactionForCreatingActionInstanceIdCorrelation_2 transactionContext = ((__TransactionForCreatingActionInstanceIdCorrelation_2)_stateMgrs[2]);
@@ -229,7 +214,7 @@ internal sealed partial class SMSAdapter : Microsoft.BizTalk.XLANGs.BTXEngine.BT
 	public Microsoft.XLANGs.Core.StopConditions segment3(Microsoft.XLANGs.Core.StopConditions stopOn)
 	{
 		Microsoft.XLANGs.Core.Segment segment = _segments[3];
-		Microsoft.XLANGs.Core.Context context = _stateMgrs[3];
+		Microsoft.XLANGs.Core.Context context = (Microsoft.XLANGs.Core.Context)_stateMgrs[3];
 	
 		____scope0_3 scopeContext = ((____scope0_3)_stateMgrs[3]);
  		__SMSAdapter_1 serviceContext = ((__SMSAdapter_1)_stateMgrs[1]);
@@ -315,7 +300,7 @@ internal sealed partial class SMSAdapter : Microsoft.BizTalk.XLANGs.BTXEngine.BT
 	public Microsoft.XLANGs.Core.StopConditions segment4(Microsoft.XLANGs.Core.StopConditions stopOn)
 	{
 		Microsoft.XLANGs.Core.Segment segment = _segments[4];
-		Microsoft.XLANGs.Core.Context context = _stateMgrs[4];
+		Microsoft.XLANGs.Core.Context context = (Microsoft.XLANGs.Core.Context)_stateMgrs[4];
 	
 		__TransactForParallelStatement_4 parallelContext = ((__TransactForParallelStatement_4)_stateMgrs[4]);
 		__SMSAdapter_1 serviceContext = ((__SMSAdapter_1)_stateMgrs[1]);

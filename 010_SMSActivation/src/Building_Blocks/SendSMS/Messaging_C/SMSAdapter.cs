@@ -6,33 +6,6 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks {
     using Microsoft.BizTalk.XLANGs.BTXEngine;
     
     
-    [System.Serializable]
-    [StaticSubscription(0, "ActionActivationPort", "ActivationOperation", -1, 0, true)]
-    [BPELExportable(false)]
-    [StaticConvoy(0, new System.Type[] { typeof(ActionInstanceInterruptCorrelation) })]
-    [ServicePorts(
-        new EXLangSParameter[] {
-            EXLangSParameter.ePort | EXLangSParameter.eUses,
-            EXLangSParameter.ePort | EXLangSParameter.eImplements,
-            EXLangSParameter.ePort | EXLangSParameter.eUses,
-            EXLangSParameter.ePort | EXLangSParameter.eUses}, 
-        new System.Type[] {
-            typeof(ActionActivationPortType),
-            typeof(ActionDirectBoundPortType),
-            typeof(ActionDirectBoundPortType),
-            typeof(ActionInterruptPortType)}, 
-        new string[] {
-            "ActionActivationPort",
-            "ActionDirectBoundOutPort",
-            "ActionDirectBoundInPort",
-            "ActionInterruptPort"}, 
-        new System.Type[] {
-            null,
-            null,
-            null,
-            null})]
-    [ServiceCallTree(new System.Type[0], new System.Type[0], new System.Type[0])]
-    [Service(EXLangSAccess.eInternal, EXLangSServiceInfo.eDynamicCorrelationSets)]
     internal sealed partial class SMSAdapter : Microsoft.BizTalk.XLANGs.BTXEngine.BTXService {
         
         static SMSAdapter() {
@@ -50,16 +23,16 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks {
             PortInfo[] portInfo = new PortInfo[4];
             portInfo[0] = new PortInfo(
                 new OperationInfo[] {
-                    ActionActivationPortType.ActivationOperation}, typeof(SMSAdapter).GetField("ActionActivationPort", (System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)), Polarity.uses, false, Microsoft.XLANGs.Core.HashHelper.HashPort(typeof(SMSAdapter), "ActionActivationPort"), null);
+                    ActionActivationPortType.ActivationOperation}, typeof(SMSAdapter).GetField("ActionActivationPort", (System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)), Polarity.implements, false, Microsoft.XLANGs.Core.HashHelper.HashPort(typeof(SMSAdapter), "ActionActivationPort"), null);
             portInfo[1] = new PortInfo(
                 new OperationInfo[] {
-                    ActionDirectBoundPortType.SendOrReceiveFinishMessage, ActionDirectBoundPortType.SendOrReceiveSyncMessage, ActionDirectBoundPortType.SendOrReceiveActivateResponse}, typeof(SMSAdapter).GetField("ActionDirectBoundOutPort", (System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)), Polarity.implements, false, Microsoft.XLANGs.Core.HashHelper.HashPort(typeof(SMSAdapter), "ActionDirectBoundOutPort"), null);
+                    ActionDirectBoundPortType.SendOrReceiveFinishMessage, ActionDirectBoundPortType.SendOrReceiveSyncMessage, ActionDirectBoundPortType.SendOrReceiveActivateResponse}, typeof(SMSAdapter).GetField("ActionDirectBoundOutPort", (System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)), Polarity.uses, false, Microsoft.XLANGs.Core.HashHelper.HashPort(typeof(SMSAdapter), "ActionDirectBoundOutPort"), null);
             portInfo[2] = new PortInfo(
                 new OperationInfo[] {
-                    ActionDirectBoundPortType.SendOrReceiveFinishMessage, ActionDirectBoundPortType.SendOrReceiveSyncMessage, ActionDirectBoundPortType.SendOrReceiveActivateResponse}, typeof(SMSAdapter).GetField("ActionDirectBoundInPort", (System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)), Polarity.uses, false, Microsoft.XLANGs.Core.HashHelper.HashPort(typeof(SMSAdapter), "ActionDirectBoundInPort"), null);
+                    ActionDirectBoundPortType.SendOrReceiveFinishMessage, ActionDirectBoundPortType.SendOrReceiveSyncMessage, ActionDirectBoundPortType.SendOrReceiveActivateResponse}, typeof(SMSAdapter).GetField("ActionDirectBoundInPort", (System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)), Polarity.implements, false, Microsoft.XLANGs.Core.HashHelper.HashPort(typeof(SMSAdapter), "ActionDirectBoundInPort"), null);
             portInfo[3] = new PortInfo(
                 new OperationInfo[] {
-                    ActionInterruptPortType.InterruptOperation}, typeof(SMSAdapter).GetField("ActionInterruptPort", (System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)), Polarity.uses, false, Microsoft.XLANGs.Core.HashHelper.HashPort(typeof(SMSAdapter), "ActionInterruptPort"), null);
+                    ActionInterruptPortType.InterruptOperation}, typeof(SMSAdapter).GetField("ActionInterruptPort", (System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)), Polarity.implements, false, Microsoft.XLANGs.Core.HashHelper.HashPort(typeof(SMSAdapter), "ActionInterruptPort"), null);
             _portInfo = portInfo;
             Location[] locations = new Location[286];
             locations[0] = new Location(0, "00000000-0000-0000-0000-000000000000", 1, true);

@@ -15,9 +15,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
     internal sealed partial class SMSAdapter : BTXService
     {
         
-        public static Location[] __eventLocations;
 
-        public static EventData[] __eventData;
         public StopConditions segment11(StopConditions stopOn)
         {
             Segment __s = _segments[11];

@@ -18,15 +18,13 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
 
     sealed partial class SMSAdapter : Microsoft.BizTalk.XLANGs.BTXEngine.BTXService
     {
-        public static Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations = null;
 
         // Declarations for events
-        public static Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData = null;
 
         public Microsoft.XLANGs.Core.StopConditions segment9(Microsoft.XLANGs.Core.StopConditions stopOn)
         {
             Microsoft.XLANGs.Core.Segment __s9 = this._segments[9];
-            Microsoft.XLANGs.Core.Context __c9 = this._stateMgrs[8];
+            Microsoft.XLANGs.Core.Context __c9 = (Microsoft.XLANGs.Core.Context)this._stateMgrs[8];
             __Transaction_2_8 __scope8 = (__Transaction_2_8)__c9;
             __TransactAllActionSpecificLogic_7 __scope7 = (__TransactAllActionSpecificLogic_7)this._stateMgrs[7];
             __TransactForParallelStatement_4 __scope4 = (__TransactForParallelStatement_4)this._stateMgrs[4];
@@ -185,7 +183,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
         public Microsoft.XLANGs.Core.StopConditions segment10(Microsoft.XLANGs.Core.StopConditions stopOn)
         {
             Microsoft.XLANGs.Core.Segment __s10 = this._segments[10];
-            Microsoft.XLANGs.Core.Context __c10 = this._stateMgrs[9];
+            Microsoft.XLANGs.Core.Context __c10 = (Microsoft.XLANGs.Core.Context)this._stateMgrs[9];
             __Transaction_4_9 __scope9 = (__Transaction_4_9)__c10;
             __TransactAllActionSpecificLogic_7 __scope7 = (__TransactAllActionSpecificLogic_7)this._stateMgrs[7];
             __SMSAdapter_1 __scope1 = (__SMSAdapter_1)this._stateMgrs[1];

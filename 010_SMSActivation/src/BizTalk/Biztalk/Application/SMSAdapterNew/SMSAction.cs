@@ -14,15 +14,8 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
     internal sealed partial class SMSAdapter : Microsoft.BizTalk.XLANGs.BTXEngine.BTXService
     {
         
-        [Microsoft.XLANGs.Core.UserVariableAttribute("ActionDirectBoundOutPort")]
-        [Microsoft.XLANGs.BaseTypes.PortAttribute(((Microsoft.XLANGs.BaseTypes.EXLangSParameter)(32)))]
-        [Microsoft.XLANGs.BaseTypes.OrderedDeliveryAttribute()]
-        [Microsoft.XLANGs.BaseTypes.DirectBindingAttribute()]
-        internal Microsoft.Services.ZeroTouch.BuildingBlocks.@ActionDirectBoundPortType ActionDirectBoundOutPort;
         
-        public static Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations;
         
-        public static Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData;
         
         public Microsoft.XLANGs.Core.StopConditions segment23(Microsoft.XLANGs.Core.StopConditions stopOn)
         {

@@ -6,28 +6,16 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
 	using ComponentModel = System.ComponentModel;
 
 	// Associates this class with XLANG/s service Monikers and XLANG/s message Monikers.
-	[Microsoft.XLANGs.BaseTypes.ServicePortsAttribute(new Microsoft.XLANGs.BaseTypes.EXLangSParameter[] { (Microsoft.XLANGs.BaseTypes.EXLangSParameter)66, (Microsoft.XLANGs.BaseTypes.EXLangSParameter)34, (Microsoft.XLANGs.BaseTypes.EXLangSParameter)66, (Microsoft.XLANGs.BaseTypes.EXLangSParameter)66}, new System.Type[] { typeof(ActionActivationPortType) , typeof(ActionDirectBoundPortType) , typeof(ActionDirectBoundPortType) , typeof(ActionInterruptPortType)}, new System.String[] { "ActionActivationPort",  "ActionDirectBoundOutPort",  "ActionDirectBoundInPort",  "ActionInterruptPort" }, new System.Type[] { null , null , null , null } )]
-	[ Microsoft.XLANGs.BaseTypes.BPELExportable( false ) ]
-	[Microsoft.XLANGs.BaseTypes.StaticSubscriptionAttribute((int)0, "ActionActivationPort", @"ActivationOperation", (int)(-1), (int)0, true)]
-	[Microsoft.XLANGs.BaseTypes.StaticConvoyAttribute( (int)0, new System.Type[] { typeof(Microsoft.Services.ZeroTouch.BuildingBlocks.ActionInstanceInterruptCorrelation) } )]
-	[System.Serializable()]
-	[Microsoft.XLANGs.BaseTypes.ServiceCallTreeAttribute( new System.Type[] { }, new System.Type[] { }, new System.Type[] { })]
-	[Microsoft.XLANGs.BaseTypes.ServiceAttribute((Microsoft.XLANGs.BaseTypes.EXLangSAccess)2, (Microsoft.XLANGs.BaseTypes.EXLangSServiceInfo)8)]
 	internal sealed partial class SMSAdapter: Microsoft.BizTalk.XLANGs.BTXEngine.BTXService
 	{
 		// The ports to be used by convoys, activations, or configured execution engines.
-		[Microsoft.XLANGs.BaseTypes.DirectBindingAttribute()]
-		[Microsoft.XLANGs.BaseTypes.PortAttribute((Microsoft.XLANGs.BaseTypes.EXLangSParameter)32)]
-		[Microsoft.XLANGs.Core.UserVariableAttribute("ActionDirectBoundOutPort")]
-		[Microsoft.XLANGs.BaseTypes.OrderedDeliveryAttribute()]
-		internal ActionDirectBoundPortType ActionDirectBoundOutPort;
 
 		public Microsoft.XLANGs.Core.StopConditions segment33(Microsoft.XLANGs.Core.StopConditions stopOn)
 			{
 				// Locals...
 				Microsoft.XLANGs.Core.Segment currentSegment = _segments[33];
-				Microsoft.XLANGs.Core.Context __context = _stateMgrs[23];
-				Microsoft.XLANGs.Core.Context __rootContext = _stateMgrs[0];
+				Microsoft.XLANGs.Core.Context __context = (Microsoft.XLANGs.Core.Context)_stateMgrs[23];
+				Microsoft.XLANGs.Core.Context __rootContext = (Microsoft.XLANGs.Core.Context)_stateMgrs[0];
 
 				__SMSAdapter_root_0 __rootCtx = (__SMSAdapter_root_0)__rootContext;
 				____scope10_22 ____scope10Ctx = (____scope10_22)_stateMgrs[22];
@@ -137,7 +125,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
 			{
 				// Locals...
 				Microsoft.XLANGs.Core.Segment currentSegment = _segments[34];
-				Microsoft.XLANGs.Core.Context __context = _stateMgrs[23];
+				Microsoft.XLANGs.Core.Context __context = (Microsoft.XLANGs.Core.Context)_stateMgrs[23];
 
 				____scope11_23 ____scope11Ctx = (____scope11_23)__context;
 
@@ -693,8 +681,6 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
 
 
 		}
-		public static Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations;
-		public static Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData;
 	}
 }
 #pragma warning restore 162
