@@ -90,12 +90,14 @@ namespace Microsoft.XLANGs.Core
         private readonly Dictionary<Guid, Subscription> _timers = new Dictionary<Guid, Subscription>();
         public readonly List<Service> Instances = new List<Service>();
         public readonly List<SentMessage> Output = new List<SentMessage>();
+        private readonly Dictionary<Service, Envelope> _activations = new Dictionary<Service, Envelope>();
 
         /// <summary>Creates an instance of the orchestration and hands it the activation message.</summary>
         public Service Activate(Type orchestration, XmlDocument activation)
         {
             Service svc = Create(orchestration);
             svc._activationMessage = Envelope.FromXml(activation);
+            _activations[svc] = svc._activationMessage;
             Start(svc);
             return svc;
         }
@@ -106,6 +108,40 @@ namespace Microsoft.XLANGs.Core
             Envelope e = Envelope.FromXml(doc);
             e.Sender = "(host)";
             return Route(e);
+        }
+
+        /// <summary>HWS's side of an action's request to interrupt its activity flow: the request is an Hws_Interrupt
+        /// naming the asking action instance (ActionInstanceID) and the InterruptType. Every instance activated in
+        /// that action's flow and still running is sent the interrupt for its own action instance; each interrupt
+        /// sent is kept in the output. Returns how many receives got one.</summary>
+        public int InterruptActivityFlow(XmlDocument request)
+        {
+            object action, flow = null;
+            Envelope.FromXml(request).Properties.TryGetValue(typeof(Microsoft.BizTalk.Hws.HwsPromotedProperties.ScheduleInstanceID), out action);
+            foreach (Envelope a in _activations.Values)
+                if (action != null && Equals(HwsValue(a, "ScheduleInstanceID"), action)) flow = HwsValue(a, "ActivityFlowID");
+            int n = 0;
+            foreach (KeyValuePair<Service, Envelope> a in _activations)
+            {
+                if (flow == null || a.Key._status != null || !Equals(HwsValue(a.Value, "ActivityFlowID"), flow)) continue;
+                XmlDocument interrupt = (XmlDocument)request.CloneNode(true);
+                XmlNode section = interrupt.DocumentElement.SelectSingleNode("*[local-name()='HwsSection']");
+                section.SelectSingleNode("ActivityFlowID").InnerText = Convert.ToString(flow);
+                section.SelectSingleNode("ActionInstanceID").InnerText = Convert.ToString(HwsValue(a.Value, "ScheduleInstanceID"));
+                section.SelectSingleNode("ActivityModelInstanceID").InnerText = Convert.ToString(HwsValue(a.Value, "ActivityModelInstanceID"));
+                Envelope e = Envelope.FromXml(interrupt);
+                e.Sender = "HWS"; e.Port = "InterruptActivityFlow"; e.PortType = "Hws_Interrupt"; e.Operation = "Interrupt";
+                Output.Add(Describe(e));
+                n += Route(e);
+            }
+            return n;
+        }
+
+        static object HwsValue(Envelope e, string property)
+        {
+            foreach (KeyValuePair<Type, object> kv in e.Properties)
+                if (kv.Key.Name == property && kv.Key.Namespace == "Microsoft.BizTalk.Hws.HwsPromotedProperties") return kv.Value;
+            return null;
         }
 
         /// <summary>Runs segments until none can run.</summary>
