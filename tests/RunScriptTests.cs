@@ -110,17 +110,6 @@ public class RunScriptTests : IDisposable
     }
 
     [Fact]
-    public void AnEndFlowRuleMailsTheRequester()
-    {
-        string script = Script("job.sh", "exit 3\n");
-        string output = Run("RunScript", Activation(script, null, "ENDFLOW"));
-
-        Assert.Contains("operation Operation_1, address mailto:alice@CORP", output);
-        Assert.Contains("<ErrorDescription>script failed</ErrorDescription>", output);
-        Assert.Contains("SMTP.Subject = Zero Touch Service Status Update", output);
-    }
-
-    [Fact]
     public void AnAbortInterruptSendsTheFinishAndTerminates()
     {
         string script = Script("job.sh", "exit 0\n");

@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.Diagnostics;
+using System.DirectoryServices;
 using System.IO;
 using System.Xml;
 using System.Xml.Serialization;
@@ -107,19 +108,23 @@ namespace Microsoft.Services.ZeroTouch.ServiceObjects.BuildingBlocks
             return doc;
         }
 
-        // A user's mail address: an address is kept as it is, DOMAIN\user becomes user@DOMAIN.
+        // A user's mail address from the directory: the account name (the user part of DOMAIN\user) is looked up by
+        // its sAMAccountName under the directory path that the setting DirectoryPath names. A user the directory
+        // does not know is logged as an error and has no address.
         public string GetEMailAddressForUserName(string userName)
         {
-            if (userName == null || userName.IndexOf('@') >= 0)
+            string account = userName.Substring(userName.IndexOf('\\') + 1);
+            using (DirectoryEntry root = new DirectoryEntry(GetAppSettingsValue("DirectoryPath")))
+            using (DirectorySearcher searcher = new DirectorySearcher(root, "(sAMAccountName=" + account + ")", new string[] { "mail" }))
             {
-                return userName;
+                SearchResult result = searcher.FindOne();
+                if (result == null || result.Properties["mail"].Count == 0)
+                {
+                    LogBuildingBlockErrorEvent("No mail address in the directory for user " + userName);
+                    return null;
+                }
+                return (string)result.Properties["mail"][0];
             }
-            int slash = userName.IndexOf('\\');
-            if (slash < 0)
-            {
-                return userName;
-            }
-            return userName.Substring(slash + 1) + "@" + userName.Substring(0, slash);
         }
 
         // Ends the activity flow the failed action belongs to. The HWS web service that does this is not

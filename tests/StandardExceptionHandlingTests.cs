@@ -1,0 +1,97 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using Xunit;
+
+// StandardExceptionHandling as the actions call it: a RunScript action whose script fails, with the script's
+// ExceptionRule of each type, run through the example host; the requester's address comes from the test
+// directory (tests/directory/start, slapd on 127.0.0.1).
+public class StandardExceptionHandlingTests : IDisposable
+{
+    private readonly string _dir;
+    private readonly string _path;
+
+    public StandardExceptionHandlingTests()
+    {
+        _dir = Path.Combine(Path.GetTempPath(), "seh-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(_dir);
+        _path = Environment.GetEnvironmentVariable("PATH");
+        string root = AppDomain.CurrentDomain.BaseDirectory;
+        while (!File.Exists(Path.Combine(root, "ZeroTouch.sln")))
+        {
+            root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
+        }
+        Environment.SetEnvironmentVariable("PATH", Path.Combine(root, "stubs", "cscript") + Path.PathSeparator + _path);
+        using (Process start = Process.Start(new ProcessStartInfo("bash", Path.Combine(root, "tests", "directory", "start")) { UseShellExecute = false }))
+        {
+            start.WaitForExit();
+            Assert.Equal(0, start.ExitCode);
+        }
+    }
+
+    public void Dispose()
+    {
+        Environment.SetEnvironmentVariable("PATH", _path);
+        Directory.Delete(_dir, true);
+    }
+
+    // An activation whose one script fails (exit 3) and whose ExceptionRule is the one given.
+    private string Activation(string type, string ruleParameters, string continueOnException, string requestingUser = "CORP\\alice")
+    {
+        File.WriteAllText(Path.Combine(_dir, "job.sh"), "exit 3\n");
+        string xml =
+            "<ns0:HwsMessage xmlns:ns0='http://microsoft.com/Services/ZeroTouch/BuildingBlocks/RunScript'>" +
+            "<HwsSection HwsMessageType='Hws_Activate'>" +
+            "<ActivityFlowID>flow-42</ActivityFlowID><ActionInstanceID>6f1c2a52-8e7b-4c1e-9a0d-3b5f7e9d1c11</ActionInstanceID>" +
+            "<ParentActionInstanceID>" + Guid.NewGuid() + "</ParentActionInstanceID>" +
+            "<ActivityModelInstanceID>" + Guid.NewGuid() + "</ActivityModelInstanceID>" +
+            "<IsDependentOnParent>false</IsDependentOnParent></HwsSection>" +
+            "<ActionSection><RunScript><RunScript>" +
+            "<ScriptLocation>" + _dir + "/</ScriptLocation><ScriptName>job.sh</ScriptName><ExpectedReturnCode>0</ExpectedReturnCode>" +
+            "<AuditMsg>nightly</AuditMsg>" +
+            "<ExceptionRule><Type>" + type + "</Type><RuleParameters>" + ruleParameters + "</RuleParameters>" +
+            "<ExceptionDescription>script failed</ExceptionDescription>" +
+            (continueOnException == null ? "" : "<ContinueOnException>" + continueOnException + "</ContinueOnException>") +
+            "</ExceptionRule></RunScript></RunScript></ActionSection>" +
+            "<Payloads><Context><ServiceName>Mailbox</ServiceName><ServiceID>7</ServiceID><ActivityFlowID>flow-42</ActivityFlowID>" +
+            "<RequestingUser>" + requestingUser + "</RequestingUser><TargetDevice>pc1</TargetDevice></Context></Payloads>" +
+            "</ns0:HwsMessage>";
+        string file = Path.Combine(_dir, "activate.xml");
+        File.WriteAllText(file, xml);
+        return file;
+    }
+
+    // The host's output, and what the actions logged as errors.
+    private string Run(string activation, out string errors)
+    {
+        TextWriter console = Console.Out;
+        StringWriter output = new StringWriter();
+        StringWriter log = new StringWriter();
+        TextWriterTraceListener listener = new TextWriterTraceListener(log);
+        Console.SetOut(output);
+        Trace.Listeners.Add(listener);
+        try
+        {
+            Example.Program.Main(new[] { "RunScript", activation });
+        }
+        finally
+        {
+            Trace.Listeners.Remove(listener);
+            Console.SetOut(console);
+        }
+        errors = log.ToString();
+        return output.ToString();
+    }
+
+    [Fact]
+    public void AnEndFlowRuleMailsTheRequester()
+    {
+        string errors;
+        string output = Run(Activation("ENDFLOW", "", null), out errors);
+
+        Assert.Contains("--- sent by StandardExceptionHandling on port SendStandardExceptionMessage (StandardErrorMessage), operation Operation_1, address mailto:alice.smith@corp.example", output);
+        Assert.Contains("message type: http://Microsoft.Services.ZeroTouch.BuildingBlocks.BaseSchemas.StandardExceptionSchema#Root", output);
+        Assert.Contains("SMTP.Subject = Zero Touch Service Status Update", output);
+        Assert.Contains("SMTP.From = provisioning-admin@example.com", output);
+    }
+}
