@@ -83,8 +83,10 @@ public class StandardExceptionHandlingTests : IDisposable
         return output.ToString();
     }
 
+    private const string Interrupt = "--- sent by HWS on port InterruptActivityFlow (Hws_Interrupt), operation Interrupt";
+
     [Fact]
-    public void AnEndFlowRuleMailsTheRequester()
+    public void AnEndFlowRuleMailsTheRequesterAndInterruptsTheFlow()
     {
         string errors;
         string output = Run(Activation("ENDFLOW", "", null), out errors);
@@ -93,5 +95,59 @@ public class StandardExceptionHandlingTests : IDisposable
         Assert.Contains("message type: http://Microsoft.Services.ZeroTouch.BuildingBlocks.BaseSchemas.StandardExceptionSchema#Root", output);
         Assert.Contains("SMTP.Subject = Zero Touch Service Status Update", output);
         Assert.Contains("SMTP.From = provisioning-admin@example.com", output);
+        Assert.Contains("<ErrorMessage>script failed</ErrorMessage><ErrorDescription>The RunScript action for Service Request # flow-42 has encountered an error.  Error Number: 3</ErrorDescription><ActivityFlowID>flow-42</ActivityFlowID>", output);
+        Assert.Contains(Interrupt, output);
+        Assert.Contains("<ActivityFlowID>flow-42</ActivityFlowID><ActionInstanceID>6f1c2a52-8e7b-4c1e-9a0d-3b5f7e9d1c11</ActionInstanceID>", output);
+        Assert.Matches("instance RunScript [^:]*: terminated: The action was aborted.", output);
+    }
+
+    [Fact]
+    public void AScriptRuleRunsTheNamedScriptAndEndsTheFlowWhenItMayNotContinue()
+    {
+        File.WriteAllText(Path.Combine(_dir, "onerror.sh"), "printf '%s\\n' \"$@\" > " + _dir + "/onerror.txt\n");
+        string errors;
+        string output = Run(Activation("SCRIPT", _dir + "/onerror.sh", "false"), out errors);
+
+        string[] arguments = File.ReadAllLines(Path.Combine(_dir, "onerror.txt"));
+        Assert.Equal(new[] { "/ActivityFlowID:flow-42", "/ServiceID:7", "/ServiceName:Mailbox", "/ServicePlan:", "/ServicePlanID:", "/TargetDevice:pc1", "/TargetUser:", "/RequestingUser:CORP\\alice" },
+            new ArraySegment<string>(arguments, 0, 8));
+        Assert.StartsWith("/ExceptionMessage:The RunScript action for Service Request # flow-42 has encountered an error.", arguments[8]);
+        Assert.Contains("address mailto:alice.smith@corp.example", output);
+        Assert.Contains(Interrupt, output);
+    }
+
+    [Fact]
+    public void ARuleRuleTakesContinueOnExceptionFromThePolicyAndContinues()
+    {
+        string errors;
+        string output = Run(Activation("RULE", "ExceptionPolicy", "false"), out errors);
+
+        Assert.DoesNotContain("mailto:", output);
+        Assert.DoesNotContain(Interrupt, output);
+        Assert.Contains("SendOrReceiveSyncMessage", output);
+        Assert.Matches("instance RunScript [^:]*: completed", output);
+    }
+
+    [Fact]
+    public void AnyOtherRuleTypeMailsTheRequesterOnly()
+    {
+        string errors;
+        string output = Run(Activation("NOTIFY", "", null), out errors);
+
+        Assert.Contains("address mailto:alice.smith@corp.example", output);
+        Assert.DoesNotContain(Interrupt, output);
+        Assert.Matches("instance RunScript [^:]*: completed", output);
+    }
+
+    [Fact]
+    public void ARequesterTheDirectoryDoesNotKnowIsLoggedAndTheFlowStillEnds()
+    {
+        string errors;
+        string output = Run(Activation("ENDFLOW", "", null, "CORP\\mallory"), out errors);
+
+        Assert.Contains("No mail address in the directory for user CORP\\mallory", errors);
+        Assert.Contains("operation Operation_1, address mailto:\n", output);
+        Assert.Contains(Interrupt, output);
+        Assert.Matches("instance RunScript [^:]*: terminated: The action was aborted.", output);
     }
 }

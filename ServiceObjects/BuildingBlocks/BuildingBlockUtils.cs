@@ -91,8 +91,9 @@ namespace Microsoft.Services.ZeroTouch.ServiceObjects.BuildingBlocks
             return sync;
         }
 
-        // The mail StandardExceptionHandling sends to the requester (StandardExceptionSchema Root, its elements in this order).
-        public XmlDocument BuildStandardExceptionMessage(string errorNumber, string errorDescription, string errorMessage, string activityFlowID, string serviceName, string serviceID, string requestingUser, string targetUser, string targetDevice)
+        // The mail StandardExceptionHandling sends to the requester: the 9 strings onto the StandardExceptionSchema Root's
+        // elements in field order.
+        public XmlDocument BuildStandardExceptionMessage(string errorNumber, string errorMessage, string errorDescription, string activityFlowID, string serviceName, string serviceID, string requestingUser, string targetUser, string targetDevice)
         {
             XmlDocument doc = new XmlDocument();
             XmlElement root = doc.CreateElement("ns0", "Root", StandardExceptionNamespace);
@@ -127,11 +128,23 @@ namespace Microsoft.Services.ZeroTouch.ServiceObjects.BuildingBlocks
             }
         }
 
-        // Ends the activity flow the failed action belongs to. The HWS web service that does this is not
-        // reachable here, so the request is logged as an error for the operator.
+        // Ends the activity flow the failed action belongs to: HWS is handed an Hws_Interrupt naming the action
+        // instance (InterruptType Abort, or Rollback when abort is false) and interrupts the flow's running actions.
         public void InterruptActivityFlow(string actionInstanceID, bool abort)
         {
-            LogBuildingBlockErrorEvent("Interrupt (" + (abort ? "Abort" : "Rollback") + ") requested for the activity flow of action instance " + actionInstanceID);
+            XmlDocument interrupt = new XmlDocument();
+            XmlElement root = interrupt.CreateElement("ns0", "HwsMessage", "http://schemas.microsoft.com/Hws/2003/Hws_Interrupt");
+            interrupt.AppendChild(root);
+            XmlElement section = interrupt.CreateElement("HwsSection");
+            section.SetAttribute("HwsMessageType", "Hws_Interrupt");
+            root.AppendChild(section);
+            string[] names = { "ActivityFlowID", "ActionInstanceID", "ActivityModelInstanceID", "InterruptType" };
+            string[] values = { "", actionInstanceID, "", abort ? "Abort" : "Rollback" };
+            for (int i = 0; i < names.Length; i++)
+            {
+                section.AppendChild(interrupt.CreateElement(names[i])).InnerText = values[i] ?? "";
+            }
+            Microsoft.XLANGs.Core.Engine.Current.InterruptActivityFlow(interrupt);
         }
 
         private static XmlDocument BuildSyncMessage(XmlDocument activationMessage, string contextXml)
