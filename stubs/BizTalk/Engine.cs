@@ -11,6 +11,7 @@ using System.Xml;
 using System.Xml.XPath;
 using Microsoft.XLANGs.BaseTypes;
 using Microsoft.BizTalk.XLANGs.BTXEngine;
+using Microsoft.BizTalk.Hws.HwsPromotedProperties;
 
 namespace Microsoft.XLANGs.Core
 {
@@ -116,19 +117,18 @@ namespace Microsoft.XLANGs.Core
         /// sent is kept in the output. Returns how many receives got one.</summary>
         public int InterruptActivityFlow(XmlDocument request)
         {
-            object action, flow = null;
-            Envelope.FromXml(request).Properties.TryGetValue(typeof(Microsoft.BizTalk.Hws.HwsPromotedProperties.ScheduleInstanceID), out action);
+            object action = HwsValue(Envelope.FromXml(request), typeof(ScheduleInstanceID)), flow = null;
             foreach (Envelope a in _activations.Values)
-                if (action != null && Equals(HwsValue(a, "ScheduleInstanceID"), action)) flow = HwsValue(a, "ActivityFlowID");
+                if (action != null && Equals(HwsValue(a, typeof(ScheduleInstanceID)), action)) flow = HwsValue(a, typeof(ActivityFlowID));
             int n = 0;
             foreach (KeyValuePair<Service, Envelope> a in _activations)
             {
-                if (flow == null || a.Key._status != null || !Equals(HwsValue(a.Value, "ActivityFlowID"), flow)) continue;
+                if (flow == null || a.Key._status != null || !Equals(HwsValue(a.Value, typeof(ActivityFlowID)), flow)) continue;
                 XmlDocument interrupt = (XmlDocument)request.CloneNode(true);
                 XmlNode section = interrupt.DocumentElement.SelectSingleNode("*[local-name()='HwsSection']");
                 section.SelectSingleNode("ActivityFlowID").InnerText = Convert.ToString(flow);
-                section.SelectSingleNode("ActionInstanceID").InnerText = Convert.ToString(HwsValue(a.Value, "ScheduleInstanceID"));
-                section.SelectSingleNode("ActivityModelInstanceID").InnerText = Convert.ToString(HwsValue(a.Value, "ActivityModelInstanceID"));
+                section.SelectSingleNode("ActionInstanceID").InnerText = Convert.ToString(HwsValue(a.Value, typeof(ScheduleInstanceID)));
+                section.SelectSingleNode("ActivityModelInstanceID").InnerText = Convert.ToString(HwsValue(a.Value, typeof(ActivityModelInstanceID)));
                 Envelope e = Envelope.FromXml(interrupt);
                 e.Sender = "HWS"; e.Port = "InterruptActivityFlow"; e.PortType = "Hws_Interrupt"; e.Operation = "Interrupt";
                 Output.Add(Describe(e));
@@ -137,11 +137,11 @@ namespace Microsoft.XLANGs.Core
             return n;
         }
 
-        static object HwsValue(Envelope e, string property)
+        static object HwsValue(Envelope e, Type property)
         {
-            foreach (KeyValuePair<Type, object> kv in e.Properties)
-                if (kv.Key.Name == property && kv.Key.Namespace == "Microsoft.BizTalk.Hws.HwsPromotedProperties") return kv.Value;
-            return null;
+            object value;
+            e.Properties.TryGetValue(property, out value);
+            return value;
         }
 
         /// <summary>Runs segments until none can run.</summary>
