@@ -18,6 +18,7 @@ public class SMSAdapterTests : IDisposable
         File.WriteAllText(Path.Combine(_dir, "machines.txt"), "WKS001\nWKS002\n");
         _data = Environment.GetEnvironmentVariable("SMS_SITE_DATA");
         Environment.SetEnvironmentVariable("SMS_SITE_DATA", _dir);
+        TestDirectory.Start();
     }
 
     public void Dispose()
@@ -112,8 +113,8 @@ public class SMSAdapterTests : IDisposable
 
         Assert.Contains("Source=\"SMS ADAPTER ACTION\" State=\"EXCEPTION\"", output);
         Assert.Contains("Machine WKS999 is not known to the SMS site", output);
-        Assert.Contains("address mailto:alice@CORP", output);
-        Assert.Contains("<ErrorDescription>SMS step failed</ErrorDescription>", output);
+        Assert.Contains("address mailto:alice.smith@corp.example", output);
+        Assert.Contains("<ErrorMessage>SMS step failed</ErrorMessage>", output);
         Assert.DoesNotContain("State=\"STARTED\"", output);
         Assert.Contains("SendOrReceiveFinishMessage", output);
         Assert.Matches("instance SMSAdapter [^:]*: completed", output);

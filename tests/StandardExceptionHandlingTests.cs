@@ -16,17 +16,8 @@ public class StandardExceptionHandlingTests : IDisposable
         _dir = Path.Combine(Path.GetTempPath(), "seh-" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(_dir);
         _path = Environment.GetEnvironmentVariable("PATH");
-        string root = AppDomain.CurrentDomain.BaseDirectory;
-        while (!File.Exists(Path.Combine(root, "ZeroTouch.sln")))
-        {
-            root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
-        }
-        Environment.SetEnvironmentVariable("PATH", Path.Combine(root, "stubs", "cscript") + Path.PathSeparator + _path);
-        using (Process start = Process.Start(new ProcessStartInfo("bash", Path.Combine(root, "tests", "directory", "start")) { UseShellExecute = false }))
-        {
-            start.WaitForExit();
-            Assert.Equal(0, start.ExitCode);
-        }
+        Environment.SetEnvironmentVariable("PATH", Path.Combine(TestDirectory.Root(), "stubs", "cscript") + Path.PathSeparator + _path);
+        TestDirectory.Start();
     }
 
     public void Dispose()
