@@ -7,15 +7,9 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
 {
     internal sealed partial class SendCompletionAlert : Microsoft.BizTalk.XLANGs.BTXEngine.BTXService
     {
-        [Port(EXLangSParameter.ProducerOnly)]
-        [UserVariable("ActionDirectBoundOutPort")]
-        [DirectBinding]
-        [OrderedDelivery]
-        internal Microsoft.Services.ZeroTouch.BuildingBlocks.ActionDirectBoundPortType ActionDirectBoundOutPort;
 
         private System.Guid __timeout0__;
 
-        public static Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations;
 
         public static Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData;
 

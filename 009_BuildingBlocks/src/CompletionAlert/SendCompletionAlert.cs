@@ -1,28 +1,7 @@
 using System;
 
 namespace Microsoft.Services.ZeroTouch.BuildingBlocks {
-    [System.Serializable()]
-    [Microsoft.XLANGs.BaseTypes.StaticSubscription(0, "ActionActivationPort", "ActivationOperation", -1, 0, true)]
-    [Microsoft.XLANGs.BaseTypes.StaticConvoy(0, new System.Type[] {
-            typeof(Microsoft.Services.ZeroTouch.BuildingBlocks.ActionInstanceInterruptCorrelation)})]
-    [Microsoft.XLANGs.BaseTypes.ServicePorts(new Microsoft.XLANGs.BaseTypes.EXLangSParameter[] {
-            (Microsoft.XLANGs.BaseTypes.EXLangSParameter) 66, (Microsoft.XLANGs.BaseTypes.EXLangSParameter) 34, (Microsoft.XLANGs.BaseTypes.EXLangSParameter) 66, (Microsoft.XLANGs.BaseTypes.EXLangSParameter) 162, (Microsoft.XLANGs.BaseTypes.EXLangSParameter) 66}, new System.Type[] {
-            typeof(Microsoft.Services.ZeroTouch.BuildingBlocks.ActionActivationPortType), typeof(Microsoft.Services.ZeroTouch.BuildingBlocks.ActionDirectBoundPortType), typeof(Microsoft.Services.ZeroTouch.BuildingBlocks.ActionDirectBoundPortType), typeof(Microsoft.Services.ZeroTouch.BuildingBlocks.PortType_1), typeof(Microsoft.Services.ZeroTouch.BuildingBlocks.ActionInterruptPortType)}, new System.String[] {
-            "ActionActivationPort", "ActionDirectBoundOutPort", "ActionDirectBoundInPort", "SendSimpleCompletionMessage", "ActionInterruptPort"}, new System.Type[] {
-            null, null, null, null, null})]
-    [Microsoft.XLANGs.BaseTypes.ServiceCallTree(new System.Type[] {
-}, new System.Type[] {
-}, new System.Type[] {
-})]
-    [Microsoft.XLANGs.BaseTypes.Service((Microsoft.XLANGs.BaseTypes.EXLangSAccess) 2, (Microsoft.XLANGs.BaseTypes.EXLangSServiceInfo) 8)]
-    [Microsoft.XLANGs.BaseTypes.BPELExportable(false)]
     internal sealed partial class SendCompletionAlert : Microsoft.BizTalk.XLANGs.BTXEngine.BTXService {
-        [Microsoft.XLANGs.BaseTypes.Port((Microsoft.XLANGs.BaseTypes.EXLangSParameter) 160)]
-        [Microsoft.XLANGs.BaseTypes.PhysicalBinding(typeof(ZTPMailPipeline.ZTPMailPipeline))]
-        [Microsoft.XLANGs.Core.UserVariable("SendSimpleCompletionMessage")]
-        internal Microsoft.Services.ZeroTouch.BuildingBlocks.PortType_1 SendSimpleCompletionMessage;
-        new public static Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations;
-        new public static Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData;
         public Microsoft.XLANGs.Core.StopConditions segment12(Microsoft.XLANGs.Core.StopConditions stopOn) {
             Microsoft.XLANGs.Core.Segment xlangInstructionSegmentResource = _segments[12];
             Microsoft.XLANGs.Core.Context __xlangInstructionContextResource = ((Microsoft.XLANGs.Core.Context)_stateMgrs[11]);

@@ -119,7 +119,7 @@ internal sealed partial class SendCompletionAlert : Microsoft.BizTalk.XLANGs.BTX
 					return (Microsoft.XLANGs.Core.StopConditions)512;
 				goto case 15;
 			case 15:
-				____scope8.__auditMsg = (string)Microsoft.XLANGs.Core.Part.XPathLoad((Microsoft.XLANGs.Core.Part)____SendCompletionAlert_1.__ActivationMessage.part, "string(/*[local-name()='HwsMessage' and namespace-uri()='http://microsoft.com/Services/ZeroTouch/BuildingBlocks/SendCompletionAlert']/*[local-name()='ActionSection' and namespace-uri()='']/*[local-name()='CompletionAlert' and namespace-uri()='']/*[local-name()='CompletionAlert' and namespace-uri()='']/*[local-name()='AuditMsg' and namespace-uri()=''])", typeof(string));
+				____scope8.__auditMsg = (string)Microsoft.XLANGs.Core.Part.XPathLoad((Microsoft.XLANGs.Core.Part)____SendCompletionAlert_1.__ActivationMessage.part, "string(/*[local-name()='HwsMessage' and namespace-uri()='http://microsoft.com/Services/ZeroTouch/BuildingBlocks/SendCompletionAlert']/*[local-name()='ActionSection' and namespace-uri()='']/*[local-name()='CompletionAlert' and namespace-uri()='']/*[local-name()='Alert' and namespace-uri()='']/*[local-name()='AuditMsg' and namespace-uri()=''])", typeof(string));
 				if (!PostProgressInc(__segment, scope, 16))
 					return (Microsoft.XLANGs.Core.StopConditions)512;
 				goto case 16;
@@ -512,7 +512,5 @@ internal sealed partial class SendCompletionAlert : Microsoft.BizTalk.XLANGs.BTX
 		}
 		return (Microsoft.XLANGs.Core.StopConditions)64;
 	}
-	public static Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations;
-	public static Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData;
 }
 }

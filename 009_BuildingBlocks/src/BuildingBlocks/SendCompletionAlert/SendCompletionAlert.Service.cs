@@ -4,20 +4,12 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
     using Microsoft.XLANGs.BaseTypes; 
     using Microsoft.XLANGs.Core; 
     using System.Xml; 
-    using ServiceObject=Microsoft.Services.ZeroTouch.ServiceObjects.ServiceObject;
     
     
     internal sealed partial class SendCompletionAlert : Microsoft.BizTalk.XLANGs.BTXEngine.BTXService {
         
-        [Microsoft.XLANGs.BaseTypes.PortAttribute(Microsoft.XLANGs.BaseTypes.EXLangSParameter.eUses)]
-        [Microsoft.XLANGs.Core.UserVariable("ActionDirectBoundOutPort")]
-        [Microsoft.XLANGs.BaseTypes.DirectBinding()]
-        [Microsoft.XLANGs.BaseTypes.OrderedDelivery()]
-        internal ActionDirectBoundPortType ActionDirectBoundOutPort;
         
-        public static Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations;
         
-        public static Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData;
         
         public Microsoft.XLANGs.Core.StopConditions segment29(Microsoft.XLANGs.Core.StopConditions stopOn) {
             Microsoft.XLANGs.Core.Segment seg = this._segments[29];

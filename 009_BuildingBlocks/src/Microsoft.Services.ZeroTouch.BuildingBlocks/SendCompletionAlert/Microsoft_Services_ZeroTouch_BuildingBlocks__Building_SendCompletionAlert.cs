@@ -3,13 +3,11 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks {
     
     internal sealed partial class SendCompletionAlert : Microsoft.BizTalk.XLANGs.BTXEngine.BTXService {
         
-        public static Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations;
         
-        public static Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData;
         
         public Microsoft.XLANGs.Core.StopConditions segment10(Microsoft.XLANGs.Core.StopConditions stopOn) {
             Microsoft.XLANGs.Core.Segment mySeg = _segments[10];
-            Microsoft.XLANGs.Core.Context mscCtx = _stateMgrs[9];
+            Microsoft.XLANGs.Core.Context mscCtx = (Microsoft.XLANGs.Core.Context)_stateMgrs[9];
             global::Microsoft.Services.ZeroTouch.BuildingBlocks.SendCompletionAlert.____scope3_9 __s = ((global::Microsoft.Services.ZeroTouch.BuildingBlocks.SendCompletionAlert.____scope3_9)(_stateMgrs[9]));
             global::Microsoft.Services.ZeroTouch.BuildingBlocks.SendCompletionAlert.__TransactAllActionSpecificLogic_7 __l = ((global::Microsoft.Services.ZeroTouch.BuildingBlocks.SendCompletionAlert.__TransactAllActionSpecificLogic_7)(_stateMgrs[7]));
             global::Microsoft.Services.ZeroTouch.BuildingBlocks.SendCompletionAlert.__TransactForParallelStatement_4 __l1 = ((global::Microsoft.Services.ZeroTouch.BuildingBlocks.SendCompletionAlert.__TransactForParallelStatement_4)(_stateMgrs[4]));
@@ -118,7 +116,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks {
                     goto case 14;
                 case 14:
                     __s.__auditMsg = ((string)(Microsoft.XLANGs.Core.Part.XPathLoad(__l2.__ActivationMessage.part, "string(/*[local-name()=\'HwsMessage\' and namespace-uri()=\'http://microsoft.com/Services/ZeroTouch/BuildingBlocks/SendCompletionAlert\']/*[local-name()=\'ActionSection\' and namespace-uri()=\'\']/*[local-name(" +
-                                "    )=\'CompletionAlert\' and namespace-uri()=\'\']/*[local-name()=\'CompletionAlert\' and namespace-uri()=\'\']/*[local-name()=\'AuditMsg\' and namespace-uri()=\'\'])", typeof(string))));
+                                "    )=\'CompletionAlert\' and namespace-uri()=\'\']/*[local-name()=\'Alert\' and namespace-uri()=\'\']/*[local-name()=\'AuditMsg\' and namespace-uri()=\'\'])", typeof(string))));
                     if ((this.PostProgressInc(mySeg, mscCtx, 15) == false)) {
                         return Microsoft.XLANGs.Core.StopConditions.StopOnPendingCommit;
                     }

@@ -620,14 +620,8 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks {
             }
           }
           
-        [Microsoft.XLANGs.BaseTypes.PortAttribute((Microsoft.XLANGs.BaseTypes.EXLangSParameter)160)]
-        [Microsoft.XLANGs.BaseTypes.PhysicalBindingAttribute(typeof(ZTPMailPipeline.ZTPMailPipeline))]
-        [Microsoft.XLANGs.Core.UserVariableAttribute("SendSimpleCompletionMessage")]
-        internal PortType_1 SendSimpleCompletionMessage;
         
     #region schema metadata
-    public static Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations;
-    public static Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData;
     #endregion
     }
 #pragma warning restore 642

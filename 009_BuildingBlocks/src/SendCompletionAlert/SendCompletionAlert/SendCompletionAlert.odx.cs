@@ -7,16 +7,7 @@ using Microsoft.XLANGs.BaseTypes;
 using Microsoft.XLANGs.RuntimeTypes;
 using Microsoft.BizTalk.XLANGs.BTXEngine;
 using Microsoft.Services.ZeroTouch.BuildingBlocks.BaseSchemas;
-using Microsoft.Services.ZeroTouch.BuildingBlocks.BaseObjectManager;
-using Microsoft.Services.ZeroTouch.BuildingBlocks.ProcessManager;
-using Microsoft.Services.ZeroTouch.BuildingBlocks.ResourceManager;
-using Microsoft.Services.ZeroTouch.BuildingBlocks.ZTAuditManager;
-using Microsoft.Services.ZeroTouch.BuildingBlocks.ZTAlert;
-using Microsoft.Services.ZeroTouch.BuildingBlocks.ZTrackingService.ZTrackingService;
-using Microsoft.Services.ZeroTouch.BuildingBlocks.OrchestrationServices;
-using Microsoft.Services.ZeroTouch.ServiceObjects.GenericSchemas;
 using System.Web.Services;
-using Microsoft.Services.ZeroTouch.BuildingBlocks.Helper.BBUtility;
 
 namespace Microsoft.Services.ZeroTouch.BuildingBlocks
 {

@@ -12,31 +12,14 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
 {
 internal sealed partial class SendCompletionAlert : BTXService
 {
-    [LogicalBinding()]
-    [Port(EXLangSParameter.eImplements)]
-    [UserVariable("ActionActivationPort")]
-    internal ActionActivationPortType ActionActivationPort;
     
-    [DirectBinding()]
-    [Port(EXLangSParameter.eImplements)]
-    [OrderedDelivery()]
-    [UserVariable("ActionDirectBoundInPort")]
-    internal ActionDirectBoundPortType ActionDirectBoundInPort;
     
-    [LogicalBinding()]
-    [Port(EXLangSParameter.eImplements)]
-    [UserVariable("ActionInterruptPort")]
-    internal ActionInterruptPortType ActionInterruptPort;
-    
-    public static Location[] __eventLocations;
-    
-    public static EventData[] __eventData;
     
     public StopConditions segment2(StopConditions stopOn)
     {
         Envelope __tmpEnv = null;
         Segment __currseg = _segments[2];
-        Context __currscope = _stateMgrs[2];
+        Context __currscope = (Context)_stateMgrs[2];
         __TransactionForCreatingActionInstanceIdCorrelation_2 __scopex = (__TransactionForCreatingActionInstanceIdCorrelation_2)_stateMgrs[2];
         __SendCompletionAlert_1 __bodyScopeHolder_1 = (__SendCompletionAlert_1)_stateMgrs[1];
         __SendCompletionAlert_root_0 __rootScopeHolder_0 = (__SendCompletionAlert_root_0)_stateMgrs[0];
@@ -149,7 +132,7 @@ internal sealed partial class SendCompletionAlert : BTXService
                     __scopex.UnrefMessage(__scopex.__ActivationMessage);
                 __scopex.__ActivationMessage = new __messagetype_CompletionAlert_Hws_Activate(@"ActivationMessage", __scopex);
                 __scopex.RefMessage(__scopex.__ActivationMessage);
-                ActionActivationPort.ReceiveMessage(0,__tmpEnv,__scopex.__ActivationMessage,new Correlation[] { __bodyScopeHolder_1.__corActionInstanceInterruptCorrelation },_stateMgrs[2],__currseg);
+                ActionActivationPort.ReceiveMessage(0,__tmpEnv,__scopex.__ActivationMessage,new Correlation[] { __bodyScopeHolder_1.__corActionInstanceInterruptCorrelation },(Context)_stateMgrs[2],__currseg);
                 if (!PostProgressInc(__currseg, __currscope, 13))
                     return StopConditions.Paused;
             goto case 13;
@@ -232,7 +215,7 @@ internal sealed partial class SendCompletionAlert : BTXService
     public StopConditions segment3(StopConditions stopOn)
     {
         Segment __currseg = _segments[3];
-        Context __currscope = _stateMgrs[3];
+        Context __currscope = (Context)_stateMgrs[3];
         ____scope0_3 __scopex = (____scope0_3)_stateMgrs[3];
         __SendCompletionAlert_1 __bodyScopeHolder_1 = (__SendCompletionAlert_1)_stateMgrs[1];
         switch(__currseg.Progress)
@@ -310,7 +293,7 @@ internal sealed partial class SendCompletionAlert : BTXService
     public StopConditions segment4(StopConditions stopOn)
     {
         Segment __currseg = _segments[4];
-        Context __currscope = _stateMgrs[4];
+        Context __currscope = (Context)_stateMgrs[4];
         __TransactForParallelStatement_4 __scopex = (__TransactForParallelStatement_4)_stateMgrs[4];
         __SendCompletionAlert_1 __bodyScopeHolder_1 = (__SendCompletionAlert_1)_stateMgrs[1];
         switch(__currseg.Progress)

@@ -1,25 +1,8 @@
 namespace Microsoft.Services.ZeroTouch.BuildingBlocks {
     internal sealed partial class SendCompletionAlert : Microsoft.BizTalk.XLANGs.BTXEngine.BTXService
     {
-        // Port Variable Declaration
-        [Microsoft.XLANGs.BaseTypes.PortAttribute(Microsoft.XLANGs.BaseTypes.EXLangSParameter.eUses)]
-        [Microsoft.XLANGs.BaseTypes.DirectBindingAttribute()]
-        [Microsoft.XLANGs.Core.UserVariableAttribute("ActionDirectBoundOutPort")]
-        [Microsoft.XLANGs.BaseTypes.OrderedDeliveryAttribute()]
-        internal Microsoft.Services.ZeroTouch.BuildingBlocks.ActionDirectBoundPortType ActionDirectBoundOutPort;
 
-        // Port Variable Declaration
-        [Microsoft.XLANGs.BaseTypes.PortAttribute(Microsoft.XLANGs.BaseTypes.EXLangSParameter.eImplements)]
-        [Microsoft.XLANGs.BaseTypes.DirectBindingAttribute()]
-        [Microsoft.XLANGs.Core.UserVariableAttribute("ActionDirectBoundInPort")]
-        [Microsoft.XLANGs.BaseTypes.OrderedDeliveryAttribute()]
-        internal Microsoft.Services.ZeroTouch.BuildingBlocks.ActionDirectBoundPortType ActionDirectBoundInPort;
 
-        // Location Variable Declaration
-        public static Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations;
-        public static Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData;
-        [System.NonSerialized()]
-        private static Microsoft.XLANGs.Core.CachedObject[] _locations;
 
         public Microsoft.XLANGs.Core.StopConditions segment5 (Microsoft.XLANGs.Core.StopConditions stopOn)
         {

@@ -7,14 +7,8 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
 {
 	sealed internal partial class SendCompletionAlert : Microsoft.BizTalk.XLANGs.BTXEngine.BTXService
 	{
-		[Microsoft.XLANGs.BaseTypes.Port((Microsoft.XLANGs.BaseTypes.EXLangSParameter) 160)]
-		[Microsoft.XLANGs.Core.UserVariable("SendSimpleCompletionMessage")]
-		[Microsoft.XLANGs.BaseTypes.PhysicalBinding(typeof(ZTPMailPipeline.ZTPMailPipeline))]
-		internal Microsoft.Services.ZeroTouch.BuildingBlocks.PortType_1 SendSimpleCompletionMessage;
 
-		public static Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations;
 
-		public static Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData;
 		public Microsoft.XLANGs.Core.StopConditions segment11(Microsoft.XLANGs.Core.StopConditions stopOn)
 		{
 			Microsoft.XLANGs.Core.Context __context;

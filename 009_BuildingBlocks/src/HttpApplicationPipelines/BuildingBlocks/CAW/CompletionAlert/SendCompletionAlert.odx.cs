@@ -5,23 +5,10 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks {
 
     internal sealed partial class SendCompletionAlert : Microsoft.BizTalk.XLANGs.BTXEngine.BTXService {
         
-        [Microsoft.XLANGs.Core.UserVariableAttribute(@"ActionDirectBoundInPort")]
-        [Microsoft.XLANGs.BaseTypes.PortAttribute(Microsoft.XLANGs.BaseTypes.EXLangSParameter.eImplements)]
-        [Microsoft.XLANGs.BaseTypes.DirectBindingAttribute()]
-        [Microsoft.XLANGs.BaseTypes.OrderedDeliveryAttribute()]
-        internal Microsoft.BizTalk.Hws.HwsSchemas.ActionDirectBoundPortType ActionDirectBoundInPort;
         
-        [Microsoft.XLANGs.Core.UserVariableAttribute(@"ActionInterruptPort")]
-        [Microsoft.XLANGs.BaseTypes.PortAttribute(Microsoft.XLANGs.BaseTypes.EXLangSParameter.eImplements)]
-        [Microsoft.XLANGs.BaseTypes.LogicalBindingAttribute()]
-        internal Microsoft.BizTalk.Hws.HwsSchemas.ActionInterruptPortType ActionInterruptPort;
         
-        public static Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations;
 
-        public static Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData;
 
-        [System.NonSerialized()]
-        private static Microsoft.XLANGs.Core.CachedObject[] _locations;
 
         public Microsoft.XLANGs.Core.StopConditions segment27(Microsoft.XLANGs.Core.StopConditions stopOn) {
             Microsoft.XLANGs.Core.Envelope recvEnvelope = null;

@@ -5,11 +5,6 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
 	internal sealed partial class SendCompletionAlert : Microsoft.BizTalk.XLANGs.BTXEngine.BTXService 
 	{
 
-		[Microsoft.XLANGs.BaseTypes.Port(Microsoft.XLANGs.BaseTypes.EXLangSParameter.eUses)]
-		[Microsoft.XLANGs.BaseTypes.OrderedDelivery]
-		[Microsoft.XLANGs.BaseTypes.DirectBinding]
-		[Microsoft.XLANGs.Core.UserVariable ("ActionDirectBoundOutPort")]
-		internal Microsoft.Services.ZeroTouch.BuildingBlocks.ActionDirectBoundPortType ActionDirectBoundOutPort ;
 	#endregion		
 		
 		//<AClasses>
@@ -17,7 +12,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
 	public Microsoft.XLANGs.Core.StopConditions segment25 (Microsoft.XLANGs.Core.StopConditions stopOn)
 	{
 		Microsoft.XLANGs.Core.Segment __segment = _segments[25];
-		Microsoft.XLANGs.Core.Context __context = _stateMgrs[18];
+		Microsoft.XLANGs.Core.Context __context = (Microsoft.XLANGs.Core.Context)_stateMgrs[18];
 		__TransactForParallelStatement_4 __ts_local = (__TransactForParallelStatement_4) _stateMgrs[4];
 		__SendCompletionAlert_1 __root = (__SendCompletionAlert_1) _stateMgrs[1];
 		__SendCompletionAlert_root_0 __servicerootref_0 = (__SendCompletionAlert_root_0) _stateMgrs[0];
@@ -151,7 +146,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
 	public Microsoft.XLANGs.Core.StopConditions segment26 (Microsoft.XLANGs.Core.StopConditions stopOn)
 	{
 		Microsoft.XLANGs.Core.Segment __segment = _segments[26];
-		Microsoft.XLANGs.Core.Context __context = _stateMgrs[18];
+		Microsoft.XLANGs.Core.Context __context = (Microsoft.XLANGs.Core.Context)_stateMgrs[18];
 		____scope11_18 __scope_18 = (____scope11_18) _stateMgrs[18];
 		bool __tmp_1617459804;
 		switch (__segment.Progress)
@@ -246,8 +241,6 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
 		
 	#region Service Metadata
 	#pragma warning disable 414
-	public static Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations; 
-	public static Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData; 
 	#pragma warning restore 414
 	#endregion
 	}

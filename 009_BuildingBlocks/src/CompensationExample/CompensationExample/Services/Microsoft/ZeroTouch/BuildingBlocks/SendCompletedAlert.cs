@@ -11,15 +11,8 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks {
     
     internal sealed partial class SendCompletionAlert : Microsoft.BizTalk.XLANGs.BTXEngine.BTXService {
         
-        [Microsoft.XLANGs.BaseTypes.PortAttribute(((Microsoft.XLANGs.BaseTypes.EXLangSParameter)(32)))]
-        [Microsoft.XLANGs.BaseTypes.DirectBindingAttribute()]
-        [Microsoft.XLANGs.Core.UserVariableAttribute("ActionDirectBoundOutPort")]
-        [Microsoft.XLANGs.BaseTypes.OrderedDeliveryAttribute()]
-        internal Microsoft.Services.ZeroTouch.BuildingBlocks.ActionDirectBoundPortType ActionDirectBoundOutPort;
         
-        public static Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations = null;
         
-        public static Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData = null;
         
         [System.SerializableAttribute()]
         public class __SendCompletionAlert_root_0 : Microsoft.XLANGs.Core.ServiceContext {
@@ -579,8 +572,8 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks {
                         return ((Microsoft.XLANGs.Core.StopConditions)(512));
                     }
                 case 3:
-                    Microsoft.Services.ZeroTouch.BuildingBlocks.SendCompletionAlert.__messagetype_Microsoft_BizTalk_Hws_HwsSchemas_Hws_Finish tempMessage;
-                    tempMessage = new Microsoft.Services.ZeroTouch.BuildingBlocks.SendCompletionAlert.__messagetype_Microsoft_BizTalk_Hws_HwsSchemas_Hws_Finish("SelfFinishMessage_Out_4", ____ScopeInstance_4);
+                    Microsoft.Services.ZeroTouch.BuildingBlocks.__messagetype_Microsoft_BizTalk_Hws_HwsSchemas_Hws_Finish tempMessage;
+                    tempMessage = new Microsoft.Services.ZeroTouch.BuildingBlocks.__messagetype_Microsoft_BizTalk_Hws_HwsSchemas_Hws_Finish("SelfFinishMessage_Out_4", ____ScopeInstance_4);
                     ____ScopeInstance_4.__finishMessageXml_4.UnderlyingXmlDocument.LoadXml("\x3CHwsMessage xmlns=\'http://schemas.microsoft.com/Hws/2003/Hws_Finish\'>\x0D\n\t<HwsSe" +
                             "ction HwsMessageType=\'Hws_Finish\' xmlns=\'\'>\x0D\n\t\t<ActionInstanceID>ActionInst" +
                             "anceID_0</ActionInstanceID>\x0D\n\t</HwsSection>\x0D\n</HwsMessage>");
