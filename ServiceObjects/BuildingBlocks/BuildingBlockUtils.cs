@@ -11,7 +11,7 @@ namespace Microsoft.Services.ZeroTouch.ServiceObjects.BuildingBlocks
     // Helpers every action building block uses: settings, logging, XML (de)serialisation of its
     // parameters and Context, and the Hws_Synchronize message that carries the Context to the next action.
     [Serializable]
-    public class BuildingBlockUtils
+    public partial class BuildingBlockUtils
     {
         public const string SynchronizationNamespace = "http://microsoft.com/Services/ZeroTouch/BuildingBlocks/Synchronization";
         public const string StandardExceptionNamespace = "http://Microsoft.Services.ZeroTouch.BuildingBlocks.BaseSchemas.StandardExceptionSchema";

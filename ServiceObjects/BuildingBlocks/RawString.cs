@@ -6,5 +6,20 @@ namespace Microsoft.Services.ZeroTouch.ServiceObjects.BuildingBlocks
     [Serializable]
     public class RawString
     {
+        private string _text;
+
+        public RawString()
+        {
+        }
+
+        public RawString(string text)
+        {
+            _text = text;
+        }
+
+        public override string ToString()
+        {
+            return _text;
+        }
     }
 }
