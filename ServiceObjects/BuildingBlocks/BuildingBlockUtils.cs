@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.Diagnostics;
+using System.DirectoryServices;
 using System.IO;
 using System.Xml;
 using System.Xml.Serialization;
@@ -90,8 +91,9 @@ namespace Microsoft.Services.ZeroTouch.ServiceObjects.BuildingBlocks
             return sync;
         }
 
-        // The mail StandardExceptionHandling sends to the requester (StandardExceptionSchema Root, its elements in this order).
-        public XmlDocument BuildStandardExceptionMessage(string errorNumber, string errorDescription, string errorMessage, string activityFlowID, string serviceName, string serviceID, string requestingUser, string targetUser, string targetDevice)
+        // The mail StandardExceptionHandling sends to the requester: the 9 strings onto the StandardExceptionSchema Root's
+        // elements in field order.
+        public XmlDocument BuildStandardExceptionMessage(string errorNumber, string errorMessage, string errorDescription, string activityFlowID, string serviceName, string serviceID, string requestingUser, string targetUser, string targetDevice)
         {
             XmlDocument doc = new XmlDocument();
             XmlElement root = doc.CreateElement("ns0", "Root", StandardExceptionNamespace);
@@ -107,26 +109,42 @@ namespace Microsoft.Services.ZeroTouch.ServiceObjects.BuildingBlocks
             return doc;
         }
 
-        // A user's mail address: an address is kept as it is, DOMAIN\user becomes user@DOMAIN.
+        // A user's mail address from the directory: the account name (the user part of DOMAIN\user) is looked up by
+        // its sAMAccountName under the directory path that the setting DirectoryPath names. A user the directory
+        // does not know is logged as an error and has no address.
         public string GetEMailAddressForUserName(string userName)
         {
-            if (userName == null || userName.IndexOf('@') >= 0)
+            string account = userName.Substring(userName.IndexOf('\\') + 1);
+            using (DirectoryEntry root = new DirectoryEntry(GetAppSettingsValue("DirectoryPath")))
+            using (DirectorySearcher searcher = new DirectorySearcher(root, "(sAMAccountName=" + account + ")", new string[] { "mail" }))
             {
-                return userName;
+                SearchResult result = searcher.FindOne();
+                if (result == null || result.Properties["mail"].Count == 0)
+                {
+                    LogBuildingBlockErrorEvent("No mail address in the directory for user " + userName);
+                    return null;
+                }
+                return (string)result.Properties["mail"][0];
             }
-            int slash = userName.IndexOf('\\');
-            if (slash < 0)
-            {
-                return userName;
-            }
-            return userName.Substring(slash + 1) + "@" + userName.Substring(0, slash);
         }
 
-        // Ends the activity flow the failed action belongs to. The HWS web service that does this is not
-        // reachable here, so the request is logged as an error for the operator.
+        // Ends the activity flow the failed action belongs to: HWS is handed an Hws_Interrupt naming the action
+        // instance (InterruptType Abort, or Rollback when abort is false) and interrupts the flow's running actions.
         public void InterruptActivityFlow(string actionInstanceID, bool abort)
         {
-            LogBuildingBlockErrorEvent("Interrupt (" + (abort ? "Abort" : "Rollback") + ") requested for the activity flow of action instance " + actionInstanceID);
+            XmlDocument interrupt = new XmlDocument();
+            XmlElement root = interrupt.CreateElement("ns0", "HwsMessage", "http://schemas.microsoft.com/Hws/2003/Hws_Interrupt");
+            interrupt.AppendChild(root);
+            XmlElement section = interrupt.CreateElement("HwsSection");
+            section.SetAttribute("HwsMessageType", "Hws_Interrupt");
+            root.AppendChild(section);
+            string[] names = { "ActivityFlowID", "ActionInstanceID", "ActivityModelInstanceID", "InterruptType" };
+            string[] values = { "", actionInstanceID, "", abort ? "Abort" : "Rollback" };
+            for (int i = 0; i < names.Length; i++)
+            {
+                section.AppendChild(interrupt.CreateElement(names[i])).InnerText = values[i] ?? "";
+            }
+            Microsoft.XLANGs.Core.Engine.Current.InterruptActivityFlow(interrupt);
         }
 
         private static XmlDocument BuildSyncMessage(XmlDocument activationMessage, string contextXml)

@@ -11,6 +11,7 @@ using System.Xml;
 using System.Xml.XPath;
 using Microsoft.XLANGs.BaseTypes;
 using Microsoft.BizTalk.XLANGs.BTXEngine;
+using Microsoft.BizTalk.Hws.HwsPromotedProperties;
 
 namespace Microsoft.XLANGs.Core
 {
@@ -90,12 +91,14 @@ namespace Microsoft.XLANGs.Core
         private readonly Dictionary<Guid, Subscription> _timers = new Dictionary<Guid, Subscription>();
         public readonly List<Service> Instances = new List<Service>();
         public readonly List<SentMessage> Output = new List<SentMessage>();
+        private readonly Dictionary<Service, Envelope> _activations = new Dictionary<Service, Envelope>();
 
         /// <summary>Creates an instance of the orchestration and hands it the activation message.</summary>
         public Service Activate(Type orchestration, XmlDocument activation)
         {
             Service svc = Create(orchestration);
             svc._activationMessage = Envelope.FromXml(activation);
+            _activations[svc] = svc._activationMessage;
             Start(svc);
             return svc;
         }
@@ -106,6 +109,39 @@ namespace Microsoft.XLANGs.Core
             Envelope e = Envelope.FromXml(doc);
             e.Sender = "(host)";
             return Route(e);
+        }
+
+        /// <summary>HWS's side of an action's request to interrupt its activity flow: the request is an Hws_Interrupt
+        /// naming the asking action instance (ActionInstanceID) and the InterruptType. Every instance activated in
+        /// that action's flow and still running is sent the interrupt for its own action instance; each interrupt
+        /// sent is kept in the output. Returns how many receives got one.</summary>
+        public int InterruptActivityFlow(XmlDocument request)
+        {
+            object action = HwsValue(Envelope.FromXml(request), typeof(ScheduleInstanceID)), flow = null;
+            foreach (Envelope a in _activations.Values)
+                if (action != null && Equals(HwsValue(a, typeof(ScheduleInstanceID)), action)) flow = HwsValue(a, typeof(ActivityFlowID));
+            int n = 0;
+            foreach (KeyValuePair<Service, Envelope> a in _activations)
+            {
+                if (flow == null || a.Key._status != null || !Equals(HwsValue(a.Value, typeof(ActivityFlowID)), flow)) continue;
+                XmlDocument interrupt = (XmlDocument)request.CloneNode(true);
+                XmlNode section = interrupt.DocumentElement.SelectSingleNode("*[local-name()='HwsSection']");
+                section.SelectSingleNode("ActivityFlowID").InnerText = Convert.ToString(flow);
+                section.SelectSingleNode("ActionInstanceID").InnerText = Convert.ToString(HwsValue(a.Value, typeof(ScheduleInstanceID)));
+                section.SelectSingleNode("ActivityModelInstanceID").InnerText = Convert.ToString(HwsValue(a.Value, typeof(ActivityModelInstanceID)));
+                Envelope e = Envelope.FromXml(interrupt);
+                e.Sender = "HWS"; e.Port = "InterruptActivityFlow"; e.PortType = "Hws_Interrupt"; e.Operation = "Interrupt";
+                Output.Add(Describe(e));
+                n += Route(e);
+            }
+            return n;
+        }
+
+        static object HwsValue(Envelope e, Type property)
+        {
+            object value;
+            e.Properties.TryGetValue(property, out value);
+            return value;
         }
 
         /// <summary>Runs segments until none can run.</summary>
