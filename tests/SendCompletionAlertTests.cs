@@ -1,9 +1,11 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Text.RegularExpressions;
 using Xunit;
 
-// The SendCompletionAlert action run through the example host: an activation file made here, the host's printed output checked.
+// The SendCompletionAlert action run through the example host: an activation file made here, the host's printed
+// output checked; account names are looked up in the test directory (tests/directory/start, slapd on 127.0.0.1).
 public class SendCompletionAlertTests : IDisposable
 {
     private readonly string _dir;
@@ -12,6 +14,16 @@ public class SendCompletionAlertTests : IDisposable
     {
         _dir = Path.Combine(Path.GetTempPath(), "alert-" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(_dir);
+        string root = AppDomain.CurrentDomain.BaseDirectory;
+        while (!File.Exists(Path.Combine(root, "ZeroTouch.sln")))
+        {
+            root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
+        }
+        using (Process start = Process.Start(new ProcessStartInfo("bash", Path.Combine(root, "tests", "directory", "start")) { UseShellExecute = false }))
+        {
+            start.WaitForExit();
+            Assert.Equal(0, start.ExitCode);
+        }
     }
 
     public void Dispose()
@@ -21,7 +33,7 @@ public class SendCompletionAlertTests : IDisposable
 
     private static string Alert(string target, string text, string infoPathLink, string auditMsg, string exceptionDescription)
     {
-        return "<Alert><TargetEmail>" + target + "</TargetEmail><MessageText>" + text + "</MessageText>" +
+        return "<Alert>" + (target == null ? "" : "<TargetEmail>" + target + "</TargetEmail>") + "<MessageText>" + text + "</MessageText>" +
             "<InfoPathEnabled>" + (infoPathLink == null ? "false" : "true") + "</InfoPathEnabled>" +
             (infoPathLink == null ? "" : "<InfoPathTemplateLink>" + infoPathLink + "</InfoPathTemplateLink>") +
             "<AuditMsg>" + auditMsg + "</AuditMsg>" +
@@ -85,13 +97,13 @@ public class SendCompletionAlertTests : IDisposable
     {
         string output = Run("SendCompletionAlert", Activation(
             Alert("jane@example.org", "Your mailbox is ready", null, "mailbox alerts", null),
-            Alert("CORP\\bob", "<![CDATA[Please review the form]]>", "http://forms/Review.xsn", "second alert", null)));
+            Alert("CORP\\alice", "<![CDATA[Please review the form]]>", "http://forms/Review.xsn", "second alert", null)));
 
         string plain = Sent(output, "on port SendSimpleCompletionMessage (PortType_1), operation Operation_1, address mailto:jane@example.org");
         Assert.Contains("SMTP.Subject = Provisioning Service Alert", plain);
         Assert.Contains("<MessageText>Your mailbox is ready</MessageText>", plain);
 
-        string infoPath = Sent(output, "on port SendInfoPathMessage (PortType_1), operation Operation_1, address mailto:bob@CORP");
+        string infoPath = Sent(output, "on port SendInfoPathMessage (PortType_1), operation Operation_1, address mailto:alice.smith@corp.example");
         Assert.Contains("\nPlease review the form\n", infoPath);
         Assert.Contains("<?mso-infoPathSolution href=\"http://forms/Review.xsn\"", infoPath);
         Assert.Contains("<MessageText>Please review the form</MessageText><ServiceName>Mailbox</ServiceName><ActivityFlowID>flow-7</ActivityFlowID>", infoPath);
@@ -101,6 +113,22 @@ public class SendCompletionAlertTests : IDisposable
         Assert.Contains("operation SendOrReceiveSyncMessage", output);
         Assert.Contains("operation SendOrReceiveFinishMessage", output);
         Assert.DoesNotContain("SendStandardExceptionMessage", output);
+        Assert.Matches("instance SendCompletionAlert [-0-9a-f]+: completed", output);
+    }
+
+    [Fact]
+    public void AnAlertThatCannotBeAddressedGoesToStandardExceptionHandlingWithItsExceptionRule()
+    {
+        string output = Run("SendCompletionAlert", Activation(
+            Alert("jane@example.org", "Your mailbox is ready", null, "mailbox alerts", null),
+            Alert(null, "Nobody to tell", null, "second alert", "alert could not be sent")));
+
+        string exceptionMail = Sent(output, "on port SendStandardExceptionMessage (StandardErrorMessage), operation Operation_1, address mailto:alice.smith@corp.example");
+        Assert.Contains("alert could not be sent", exceptionMail);
+        Assert.Contains("mailbox alerts", AuditRow(output, "EXCEPTION"));
+        Assert.DoesNotContain("State=\"COMPLETE\"", output);
+        Assert.DoesNotContain("SendSimpleCompletionMessage", output);
+        Assert.Contains("operation SendOrReceiveFinishMessage", output);
         Assert.Matches("instance SendCompletionAlert [-0-9a-f]+: completed", output);
     }
 }
