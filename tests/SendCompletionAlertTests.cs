@@ -14,16 +14,7 @@ public class SendCompletionAlertTests : IDisposable
     {
         _dir = Path.Combine(Path.GetTempPath(), "alert-" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(_dir);
-        string root = AppDomain.CurrentDomain.BaseDirectory;
-        while (!File.Exists(Path.Combine(root, "ZeroTouch.sln")))
-        {
-            root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
-        }
-        using (Process start = Process.Start(new ProcessStartInfo("bash", Path.Combine(root, "tests", "directory", "start")) { UseShellExecute = false }))
-        {
-            start.WaitForExit();
-            Assert.Equal(0, start.ExitCode);
-        }
+        TestDirectory.Start();
     }
 
     public void Dispose()
@@ -121,7 +112,7 @@ public class SendCompletionAlertTests : IDisposable
     {
         string output = Run("SendCompletionAlert", Activation(
             Alert("jane@example.org", "Your mailbox is ready", null, "mailbox alerts", null),
-            Alert(null, "Nobody to tell", null, "second alert", "alert could not be sent")));
+            Alert("CORP\\nobody", "Nobody to tell", null, "second alert", "alert could not be sent")));
 
         string exceptionMail = Sent(output, "on port SendStandardExceptionMessage (StandardErrorMessage), operation Operation_1, address mailto:alice.smith@corp.example");
         Assert.Contains("alert could not be sent", exceptionMail);

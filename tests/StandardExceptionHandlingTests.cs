@@ -137,8 +137,8 @@ public class StandardExceptionHandlingTests : IDisposable
         string output = Run(Activation("ENDFLOW", "", null, "CORP\\mallory"), out errors);
 
         Assert.Contains("No mail address in the directory for user CORP\\mallory", errors);
-        Assert.Contains("operation Operation_1, address mailto:\n", output);
-        Assert.Contains(Interrupt, output);
-        Assert.Matches("instance RunScript [^:]*: terminated: The action was aborted.", output);
+        Assert.DoesNotContain("SendStandardExceptionMessage", output);
+        Assert.Contains("operation SendOrReceiveFinishMessage", output);
+        Assert.Matches("instance RunScript [^:]*: completed", output);
     }
 }

@@ -111,7 +111,7 @@ namespace Microsoft.Services.ZeroTouch.ServiceObjects.BuildingBlocks
 
         // A user's mail address from the directory: the account name (the user part of DOMAIN\user) is looked up by
         // its sAMAccountName under the directory path that the setting DirectoryPath names. A user the directory
-        // does not know is logged as an error and has no address.
+        // does not know is logged as an error and fails the lookup.
         public string GetEMailAddressForUserName(string userName)
         {
             string account = userName.Substring(userName.IndexOf('\\') + 1);
@@ -122,7 +122,7 @@ namespace Microsoft.Services.ZeroTouch.ServiceObjects.BuildingBlocks
                 if (result == null || result.Properties["mail"].Count == 0)
                 {
                     LogBuildingBlockErrorEvent("No mail address in the directory for user " + userName);
-                    return null;
+                    throw new ArgumentException("No mail address in the directory for user " + userName, "userName");
                 }
                 return (string)result.Properties["mail"][0];
             }
