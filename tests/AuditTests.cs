@@ -53,22 +53,6 @@ public class AuditTests : IDisposable
         return path;
     }
 
-    private static string RunExample(params string[] args)
-    {
-        TextWriter previous = Console.Out;
-        StringWriter output = new StringWriter();
-        Console.SetOut(output);
-        try
-        {
-            Example.Program.Main(args);
-        }
-        finally
-        {
-            Console.SetOut(previous);
-        }
-        return output.ToString();
-    }
-
     private List<EventLogEntry> AuditActionEntries()
     {
         List<EventLogEntry> entries = new List<EventLogEntry>();
@@ -95,7 +79,7 @@ public class AuditTests : IDisposable
             Audit("2", "1", "Mailbox quota could not be read"),
             Audit("2", "5", "<![CDATA[Mailbox <jdoe> created]]>"));
 
-        string output = RunExample("Audit", activation);
+        string output = TestDirectory.Run("Audit", activation);
 
         Assert.Contains("(SendToAuditTable)", output);
         Assert.Contains("Mailbox request received", output);
@@ -114,7 +98,7 @@ public class AuditTests : IDisposable
             Audit("7", "1", "Not a known type"),
             Audit("2", "3", "Mailbox moved"));
 
-        string output = RunExample("Audit", activation);
+        string output = TestDirectory.Run("Audit", activation);
 
         Assert.DoesNotContain("Not a known type", output);
         List<EventLogEntry> entries = AuditActionEntries();

@@ -37,19 +37,17 @@ public class BillingTests
             args[i + 1] = Path.Combine(dir, "message" + i + ".xml");
             File.WriteAllText(args[i + 1], files[i]);
         }
-        TextWriter saved = Console.Out;
-        StringWriter output = new StringWriter();
-        Console.SetOut(output);
         try
         {
-            exitCode = Example.Program.Main(args);
+            int code = 0;
+            string output = TestDirectory.Output(() => code = Example.Program.Main(args));
+            exitCode = code;
+            return output;
         }
         finally
         {
-            Console.SetOut(saved);
             Directory.Delete(dir, true);
         }
-        return output.ToString();
     }
 
     [Fact]

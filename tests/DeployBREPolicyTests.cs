@@ -34,12 +34,7 @@ public class DeployBREPolicyTests : IDisposable
     {
         Type program = Type.GetType("BREPolicyTools.DeployBREPolicy, DeployBREPolicy", true);
         program.GetField("m_delete", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
-        TextWriter console = Console.Out;
-        StringWriter output = new StringWriter();
-        Console.SetOut(output);
-        try { program.GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { args }); }
-        finally { Console.SetOut(console); }
-        return output.ToString();
+        return TestDirectory.Output(() => program.GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { args }));
     }
 
     static string Store() { return File.ReadAllText("RuleStore.xml"); }

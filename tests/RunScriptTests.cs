@@ -62,27 +62,11 @@ public class RunScriptTests : IDisposable
         return file;
     }
 
-    private string Run(params string[] args)
-    {
-        TextWriter console = Console.Out;
-        StringWriter output = new StringWriter();
-        Console.SetOut(output);
-        try
-        {
-            Example.Program.Main(args);
-        }
-        finally
-        {
-            Console.SetOut(console);
-        }
-        return output.ToString();
-    }
-
     [Fact]
     public void RunsTheScriptWithItsArgumentsAndFinishes()
     {
         string script = Script("job.sh", "echo \"$@\" > " + _dir + "/args.txt\n");
-        string output = Run("RunScript", Activation(script, null));
+        string output = TestDirectory.Run("RunScript", Activation(script, null));
 
         Assert.Equal("high low /user:bob /host:pc1", File.ReadAllText(Path.Combine(_dir, "args.txt")).Trim());
         Assert.Contains("Hws_ActivateResponse", output);
@@ -98,7 +82,7 @@ public class RunScriptTests : IDisposable
     {
         string script = Script("job.sh", "exit 3\n");
         string failure = Script("undo.sh", "echo \"$@\" > " + _dir + "/undo.txt\nexit 3\n");
-        string output = Run("RunScript", Activation(script, failure));
+        string output = TestDirectory.Run("RunScript", Activation(script, failure));
 
         Assert.EndsWith("/ReturnCode:3", File.ReadAllText(Path.Combine(_dir, "undo.txt")).Trim());
         Assert.Contains("has encountered an error.  Error Number: 3", output);
@@ -120,7 +104,7 @@ public class RunScriptTests : IDisposable
             "<ns0:HwsMessage xmlns:ns0='http://schemas.microsoft.com/Hws/2003/Hws_Interrupt'>" +
             "<HwsSection HwsMessageType='Hws_Interrupt'><ActionInstanceID>" + id + "</ActionInstanceID>" +
             "<InterruptType>Abort</InterruptType></HwsSection></ns0:HwsMessage>");
-        string output = Run("RunScript", activation, interrupt);
+        string output = TestDirectory.Run("RunScript", activation, interrupt);
 
         Assert.Contains("SendOrReceiveFinishMessage", output);
         Assert.Matches("instance RunScript [^:]*: terminated", output);

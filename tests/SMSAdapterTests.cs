@@ -58,26 +58,10 @@ public class SMSAdapterTests : IDisposable
         return file;
     }
 
-    private static string Run(params string[] args)
-    {
-        TextWriter console = Console.Out;
-        StringWriter output = new StringWriter();
-        Console.SetOut(output);
-        try
-        {
-            Example.Program.Main(args);
-        }
-        finally
-        {
-            Console.SetOut(console);
-        }
-        return output.ToString();
-    }
-
     [Fact]
     public void CreatesTheCollectionUnderItsParentAndAddsTheMachine()
     {
-        string output = Run("SMSAdapter", Activation("WKS002",
+        string output = TestDirectory.Run("SMSAdapter", Activation("WKS002",
             Item("SMS_Collection", "Create", "CollectionName", "Test", "ParentCollectionID", "COLLROOT") +
             Item("SMS_Collection", "AddDirectMembershipRule", "TargetDevice", "WKS002", "CollectionID", "ZTP00001") +
             Item("SMS_Package", "Create", "PackageName", "Office")));
@@ -108,7 +92,7 @@ public class SMSAdapterTests : IDisposable
     [Fact]
     public void AMachineTheSiteDoesNotKnowGoesToStandardExceptionHandlingWithTheActivationsRule()
     {
-        string output = Run("SMSAdapter", Activation("WKS999",
+        string output = TestDirectory.Run("SMSAdapter", Activation("WKS999",
             Item("SMS_Collection", "DeleteDirectMembershipRule", "TargetDevice", "WKS999", "CollectionID", "COLLROOT")));
 
         Assert.Contains("Source=\"SMS ADAPTER ACTION\" State=\"EXCEPTION\"", output);

@@ -51,22 +51,6 @@ public class SendCompletionAlertTests : IDisposable
         return file;
     }
 
-    private static string Run(params string[] args)
-    {
-        TextWriter console = Console.Out;
-        StringWriter output = new StringWriter();
-        Console.SetOut(output);
-        try
-        {
-            Example.Program.Main(args);
-        }
-        finally
-        {
-            Console.SetOut(console);
-        }
-        return output.ToString();
-    }
-
     // The message printed after the header line that names port and address.
     private static string Sent(string output, string headerPart)
     {
@@ -86,7 +70,7 @@ public class SendCompletionAlertTests : IDisposable
     [Fact]
     public void SendsThePlainAndTheInfoPathMailAndAuditsTheAlert()
     {
-        string output = Run("SendCompletionAlert", Activation(
+        string output = TestDirectory.Run("SendCompletionAlert", Activation(
             Alert("jane@example.org", "Your mailbox is ready", null, "mailbox alerts", null),
             Alert("CORP\\alice", "<![CDATA[Please review the form]]>", "http://forms/Review.xsn", "second alert", null)));
 
@@ -110,7 +94,7 @@ public class SendCompletionAlertTests : IDisposable
     [Fact]
     public void AnAlertThatCannotBeAddressedGoesToStandardExceptionHandlingWithItsExceptionRule()
     {
-        string output = Run("SendCompletionAlert", Activation(
+        string output = TestDirectory.Run("SendCompletionAlert", Activation(
             Alert("jane@example.org", "Your mailbox is ready", null, "mailbox alerts", null),
             Alert("CORP\\nobody", "Nobody to tell", null, "second alert", "alert could not be sent")));
 

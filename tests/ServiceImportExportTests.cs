@@ -54,12 +54,7 @@ public class ServiceImportExportTests : IDisposable
 
     static string Run(params string[] args)
     {
-        TextWriter saved = Console.Out;
-        StringWriter output = new StringWriter();
-        Console.SetOut(output);
-        try { ImportExportZTPService.Main(args); }
-        finally { Console.SetOut(saved); }
-        return output.ToString();
+        return TestDirectory.Output(() => ImportExportZTPService.Main(args));
     }
 
     static string Service(string id, string name, string baseCost) =>

@@ -55,23 +55,20 @@ public class StandardExceptionHandlingTests : IDisposable
     // The host's output, and what the actions logged as errors.
     private string Run(string activation, out string errors)
     {
-        TextWriter console = Console.Out;
-        StringWriter output = new StringWriter();
         StringWriter log = new StringWriter();
         TextWriterTraceListener listener = new TextWriterTraceListener(log);
-        Console.SetOut(output);
+        string output;
         Trace.Listeners.Add(listener);
         try
         {
-            Example.Program.Main(new[] { "RunScript", activation });
+            output = TestDirectory.Run("RunScript", activation);
         }
         finally
         {
             Trace.Listeners.Remove(listener);
-            Console.SetOut(console);
         }
         errors = log.ToString();
-        return output.ToString();
+        return output;
     }
 
     private const string Interrupt = "--- sent by HWS on port InterruptActivityFlow (Hws_Interrupt), operation Interrupt";

@@ -48,26 +48,10 @@ public class ValidateActionTests : IDisposable
             "</ns0:HwsMessage>");
     }
 
-    private static string Run(params string[] args)
-    {
-        TextWriter console = Console.Out;
-        StringWriter output = new StringWriter();
-        Console.SetOut(output);
-        try
-        {
-            Example.Program.Main(args);
-        }
-        finally
-        {
-            Console.SetOut(console);
-        }
-        return output.ToString();
-    }
-
     [Fact]
     public void ValidateAuditsAndSynchronizesTheContext()
     {
-        string output = Run("ValidateAction", Activation(false));
+        string output = TestDirectory.Run("ValidateAction", Activation(false));
 
         string entries = string.Join("\n", Array.ConvertAll(
             Directory.GetFiles(Path.Combine(_dir, "eventlog"), "*", SearchOption.AllDirectories), File.ReadAllText));
@@ -88,7 +72,7 @@ public class ValidateActionTests : IDisposable
             "<ActionSection><Context><ServiceName>Mailbox</ServiceName><ActivityFlowID>flow-from-parent</ActivityFlowID></Context></ActionSection>" +
             "</ns0:HwsMessage>");
 
-        string output = Run("ValidateAction", Activation(true), sync);
+        string output = TestDirectory.Run("ValidateAction", Activation(true), sync);
 
         Assert.Contains("Validate processing started for service request# flow-from-parent", output);
         Assert.Contains("Validate Action processing complete for service request# flow-from-parent", output);
