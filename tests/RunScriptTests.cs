@@ -14,12 +14,7 @@ public class RunScriptTests : IDisposable
         _dir = Path.Combine(Path.GetTempPath(), "runscript-" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(_dir);
         _path = Environment.GetEnvironmentVariable("PATH");
-        string root = AppDomain.CurrentDomain.BaseDirectory;
-        while (!File.Exists(Path.Combine(root, "ZeroTouch.sln")))
-        {
-            root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
-        }
-        Environment.SetEnvironmentVariable("PATH", Path.Combine(root, "stubs", "cscript") + Path.PathSeparator + _path);
+        Environment.SetEnvironmentVariable("PATH", Path.Combine(TestDirectory.Root(), "stubs", "cscript") + Path.PathSeparator + _path);
     }
 
     public void Dispose()

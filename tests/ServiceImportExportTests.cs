@@ -27,14 +27,7 @@ public class ServiceImportExportTests : IDisposable
     void CreateDatabase()
     {
         File.Delete(Path.Combine(dir, "ZeroTouch.db"));
-        Sqlite(File.ReadAllText(Path.Combine(RepoRoot(), "012_ServiceImportExport", "ZeroTouch.sql")));
-    }
-
-    static string RepoRoot()
-    {
-        string d = AppDomain.CurrentDomain.BaseDirectory;
-        while (!File.Exists(Path.Combine(d, "ZeroTouch.sln"))) d = Path.GetDirectoryName(d.TrimEnd('/'));
-        return d;
+        Sqlite(File.ReadAllText(Path.Combine(TestDirectory.Root(), "012_ServiceImportExport", "ZeroTouch.sql")));
     }
 
     string Sqlite(string sql)
