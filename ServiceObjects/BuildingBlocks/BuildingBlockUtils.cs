@@ -98,14 +98,9 @@ namespace Microsoft.Services.ZeroTouch.ServiceObjects.BuildingBlocks
             XmlDocument doc = new XmlDocument();
             XmlElement root = doc.CreateElement("ns0", "Root", StandardExceptionNamespace);
             doc.AppendChild(root);
-            string[] names = { "ErrorNumber", "ErrorMessage", "ErrorDescription", "ActivityFlowID", "ServiceName", "ServiceID", "RequestingUser", "TargetUser", "TargetDevice" };
-            string[] values = { errorNumber, errorMessage, errorDescription, activityFlowID, serviceName, serviceID, requestingUser, targetUser, targetDevice };
-            for (int i = 0; i < names.Length; i++)
-            {
-                XmlElement element = doc.CreateElement(names[i]);
-                element.InnerText = values[i] ?? "";
-                root.AppendChild(element);
-            }
+            AppendElements(root,
+                new string[] { "ErrorNumber", "ErrorMessage", "ErrorDescription", "ActivityFlowID", "ServiceName", "ServiceID", "RequestingUser", "TargetUser", "TargetDevice" },
+                new string[] { errorNumber, errorMessage, errorDescription, activityFlowID, serviceName, serviceID, requestingUser, targetUser, targetDevice });
             return doc;
         }
 
@@ -138,12 +133,9 @@ namespace Microsoft.Services.ZeroTouch.ServiceObjects.BuildingBlocks
             XmlElement section = interrupt.CreateElement("HwsSection");
             section.SetAttribute("HwsMessageType", "Hws_Interrupt");
             root.AppendChild(section);
-            string[] names = { "ActivityFlowID", "ActionInstanceID", "ActivityModelInstanceID", "InterruptType" };
-            string[] values = { "", actionInstanceID, "", abort ? "Abort" : "Rollback" };
-            for (int i = 0; i < names.Length; i++)
-            {
-                section.AppendChild(interrupt.CreateElement(names[i])).InnerText = values[i] ?? "";
-            }
+            AppendElements(section,
+                new string[] { "ActivityFlowID", "ActionInstanceID", "ActivityModelInstanceID", "InterruptType" },
+                new string[] { "", actionInstanceID, "", abort ? "Abort" : "Rollback" });
             Microsoft.XLANGs.Core.Engine.Current.InterruptActivityFlow(interrupt);
         }
 
@@ -152,6 +144,15 @@ namespace Microsoft.Services.ZeroTouch.ServiceObjects.BuildingBlocks
         {
             XmlNode node = ((Microsoft.RuleEngine.TypedXmlDocument)rulesEngineObject).Document;
             return node as XmlDocument ?? node.OwnerDocument;
+        }
+
+        // One element a name, in order, under parent, each holding the value of its place ("" for null).
+        private static void AppendElements(XmlElement parent, string[] names, string[] values)
+        {
+            for (int i = 0; i < names.Length; i++)
+            {
+                parent.AppendChild(parent.OwnerDocument.CreateElement(names[i])).InnerText = values[i] ?? "";
+            }
         }
 
         private static XmlDocument BuildSyncMessage(XmlDocument activationMessage, string contextXml)
