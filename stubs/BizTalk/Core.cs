@@ -351,14 +351,13 @@ namespace Microsoft.XLANGs.Core
             foreach (KeyValuePair<Type, object> p in source._properties) _properties[p.Key] = p.Value;
         }
 
-        /// <summary>"namespace#root" of the message, from the generated MessageType attribute.</summary>
-        internal string XmlMessageType
+        internal string XmlMessageType { get { return XmlMessageTypeOf(GetType()); } }
+
+        /// <summary>"namespace#root" of a message type, from its generated MessageType attribute.</summary>
+        internal static string XmlMessageTypeOf(Type messageType)
         {
-            get
-            {
-                object[] a = GetType().GetCustomAttributes(typeof(MessageTypeAttribute), false);
-                return a.Length > 0 ? ((MessageTypeAttribute)a[0]).XmlMessageType : GetType().FullName;
-            }
+            object[] a = messageType.GetCustomAttributes(typeof(MessageTypeAttribute), false);
+            return a.Length > 0 ? ((MessageTypeAttribute)a[0]).XmlMessageType : messageType.FullName;
         }
     }
 
@@ -536,15 +535,7 @@ namespace Microsoft.XLANGs.Core
         public OperationInfo(string name, System.Web.Services.Description.OperationFlow flow, Type portType, Type messageType, Type faultType, Type[] a, string[] b)
         { _name = name; _messageType = messageType; }
 
-        internal string XmlMessageType
-        {
-            get
-            {
-                if (_messageType == null) return null;
-                object[] a = _messageType.GetCustomAttributes(typeof(MessageTypeAttribute), false);
-                return a.Length > 0 ? ((MessageTypeAttribute)a[0]).XmlMessageType : _messageType.FullName;
-            }
-        }
+        internal string XmlMessageType { get { return _messageType == null ? null : XMessage.XmlMessageTypeOf(_messageType); } }
     }
 
     public static class HashHelper
