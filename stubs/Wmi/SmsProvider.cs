@@ -108,9 +108,15 @@ namespace System.Management
             return machines;
         }
 
+        // The path of an instance of the site: \\server\root\sms\site_XXX:Class.Key="value".
+        private static ManagementPath InstancePath(string className, string keyName, string keyValue)
+        {
+            return new ManagementPath(SiteNamespace + ":" + className + "." + keyName + "=\"" + keyValue + "\"");
+        }
+
         private static ManagementObject Instance(string className, string keyName, string keyValue)
         {
-            ManagementObject o = new ManagementObject(new ManagementPath(SiteNamespace + ":" + className + "." + keyName + "=\"" + keyValue + "\""));
+            ManagementObject o = new ManagementObject(InstancePath(className, keyName, keyValue));
             o.Loaded = true;
             return o;
         }
@@ -208,7 +214,7 @@ namespace System.Management
             keyValue = e.GetAttribute(keyName);
             values[keyName] = keyValue;
             SaveSite(site);
-            return new ManagementPath(SiteNamespace + ":" + className + "." + keyName + "=\"" + keyValue + "\"");
+            return InstancePath(className, keyName, keyValue);
         }
 
         internal static void Delete(ManagementPath path)
