@@ -116,8 +116,9 @@ namespace Microsoft.Services.ZeroTouch.ServiceObjects.BuildingBlocks
                 SearchResult result = searcher.FindOne();
                 if (result == null || result.Properties["mail"].Count == 0)
                 {
-                    LogBuildingBlockErrorEvent("No mail address in the directory for user " + userName);
-                    throw new ArgumentException("No mail address in the directory for user " + userName, "userName");
+                    string error = "No mail address in the directory for user " + userName;
+                    LogBuildingBlockErrorEvent(error);
+                    throw new ArgumentException(error, "userName");
                 }
                 return (string)result.Properties["mail"][0];
             }
