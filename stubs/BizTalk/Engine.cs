@@ -268,7 +268,7 @@ namespace Microsoft.XLANGs.Core
         /// handle it; the segments of each scope asked are cancelled first.</summary>
         internal void Fault(Service svc, int contextIndex, Exception ex)
         {
-            Context c = contextIndex < svc._stateMgrs.Length ? svc._stateMgrs[contextIndex] as Context : null;
+            Context c = ScopeOf(svc, contextIndex);
             while (c != null)
             {
                 Cancel(svc, c);
@@ -298,11 +298,22 @@ namespace Microsoft.XLANGs.Core
             foreach (Segment s in svc._segments)
             {
                 if (s == null || s._done || !s._started) continue;
-                Context c = s._contextIndex < svc._stateMgrs.Length ? svc._stateMgrs[s._contextIndex] as Context : null;
+                Context c = ScopeOf(svc, s._contextIndex);
                 if (c == null || !c.IsWithin(scope)) continue;
-                s._done = true; s._pending = 0;
-                _waiting.Remove(s);
+                Stop(s);
             }
+        }
+
+        static Context ScopeOf(Service svc, int contextIndex)
+        {
+            return contextIndex < svc._stateMgrs.Length ? svc._stateMgrs[contextIndex] as Context : null;
+        }
+
+        /// <summary>The segment will not run again: it is done, waits for nothing, and leaves the waiting list.</summary>
+        void Stop(Segment s)
+        {
+            s._done = true; s._pending = 0;
+            _waiting.Remove(s);
         }
 
         internal void ServiceDone(Service svc)
@@ -320,7 +331,7 @@ namespace Microsoft.XLANGs.Core
         {
             if (svc._status != null && svc._status != "completed") return;
             svc._status = status; svc._reason = reason;
-            foreach (Segment s in svc._segments) if (s != null) { s._done = true; s._pending = 0; _waiting.Remove(s); }
+            foreach (Segment s in svc._segments) if (s != null) Stop(s);
             if (svc._caller != null) { Instances.Remove(svc); End(svc._caller, status, reason); }
         }
 
