@@ -12,10 +12,11 @@ namespace Microsoft.Services.ZeroTouch.ServiceObjects.BuildingBlocks
     // Helpers every action building block uses: settings, logging, XML (de)serialisation of its
     // parameters and Context, and the Hws_Synchronize message that carries the Context to the next action.
     [Serializable]
-    public partial class BuildingBlockUtils
+    public class BuildingBlockUtils
     {
         public const string SynchronizationNamespace = "http://microsoft.com/Services/ZeroTouch/BuildingBlocks/Synchronization";
         public const string StandardExceptionNamespace = "http://Microsoft.Services.ZeroTouch.BuildingBlocks.BaseSchemas.StandardExceptionSchema";
+        public const string CompletionMessageNamespace = "http://Microsoft.Service.ZeroTouch.BuildingBlocks.BaseSchemas.CompletionMessage";
 
         public string GetAppSettingsValue(string key)
         {
@@ -101,6 +102,19 @@ namespace Microsoft.Services.ZeroTouch.ServiceObjects.BuildingBlocks
             AppendElements(root,
                 new string[] { "ErrorNumber", "ErrorMessage", "ErrorDescription", "ActivityFlowID", "ServiceName", "ServiceID", "RequestingUser", "TargetUser", "TargetDevice" },
                 new string[] { errorNumber, errorMessage, errorDescription, activityFlowID, serviceName, serviceID, requestingUser, targetUser, targetDevice });
+            return doc;
+        }
+
+        // An empty CompletionMessage (Root with its elements in schema order) whose fields the caller fills in.
+        public XmlDocument BuildCompletionMessage()
+        {
+            XmlDocument doc = new XmlDocument();
+            XmlElement root = doc.CreateElement("ns0", "Root", CompletionMessageNamespace);
+            doc.AppendChild(root);
+            foreach (string name in new string[] { "MessageText", "ServiceName", "ActivityFlowID", "TargetDevice", "TargetUser" })
+            {
+                root.AppendChild(doc.CreateElement(name));
+            }
             return doc;
         }
 
