@@ -12,10 +12,11 @@ namespace Microsoft.Services.ZeroTouch.ServiceObjects.BuildingBlocks
     // Helpers every action building block uses: settings, logging, XML (de)serialisation of its
     // parameters and Context, and the Hws_Synchronize message that carries the Context to the next action.
     [Serializable]
-    public partial class BuildingBlockUtils
+    public class BuildingBlockUtils
     {
         public const string SynchronizationNamespace = "http://microsoft.com/Services/ZeroTouch/BuildingBlocks/Synchronization";
         public const string StandardExceptionNamespace = "http://Microsoft.Services.ZeroTouch.BuildingBlocks.BaseSchemas.StandardExceptionSchema";
+        public const string CompletionMessageNamespace = "http://Microsoft.Service.ZeroTouch.BuildingBlocks.BaseSchemas.CompletionMessage";
 
         public string GetAppSettingsValue(string key)
         {
@@ -98,13 +99,21 @@ namespace Microsoft.Services.ZeroTouch.ServiceObjects.BuildingBlocks
             XmlDocument doc = new XmlDocument();
             XmlElement root = doc.CreateElement("ns0", "Root", StandardExceptionNamespace);
             doc.AppendChild(root);
-            string[] names = { "ErrorNumber", "ErrorMessage", "ErrorDescription", "ActivityFlowID", "ServiceName", "ServiceID", "RequestingUser", "TargetUser", "TargetDevice" };
-            string[] values = { errorNumber, errorMessage, errorDescription, activityFlowID, serviceName, serviceID, requestingUser, targetUser, targetDevice };
-            for (int i = 0; i < names.Length; i++)
+            AppendElements(root,
+                new string[] { "ErrorNumber", "ErrorMessage", "ErrorDescription", "ActivityFlowID", "ServiceName", "ServiceID", "RequestingUser", "TargetUser", "TargetDevice" },
+                new string[] { errorNumber, errorMessage, errorDescription, activityFlowID, serviceName, serviceID, requestingUser, targetUser, targetDevice });
+            return doc;
+        }
+
+        // An empty CompletionMessage (Root with its elements in schema order) whose fields the caller fills in.
+        public XmlDocument BuildCompletionMessage()
+        {
+            XmlDocument doc = new XmlDocument();
+            XmlElement root = doc.CreateElement("ns0", "Root", CompletionMessageNamespace);
+            doc.AppendChild(root);
+            foreach (string name in new string[] { "MessageText", "ServiceName", "ActivityFlowID", "TargetDevice", "TargetUser" })
             {
-                XmlElement element = doc.CreateElement(names[i]);
-                element.InnerText = values[i] ?? "";
-                root.AppendChild(element);
+                root.AppendChild(doc.CreateElement(name));
             }
             return doc;
         }
@@ -121,8 +130,9 @@ namespace Microsoft.Services.ZeroTouch.ServiceObjects.BuildingBlocks
                 SearchResult result = searcher.FindOne();
                 if (result == null || result.Properties["mail"].Count == 0)
                 {
-                    LogBuildingBlockErrorEvent("No mail address in the directory for user " + userName);
-                    throw new ArgumentException("No mail address in the directory for user " + userName, "userName");
+                    string error = "No mail address in the directory for user " + userName;
+                    LogBuildingBlockErrorEvent(error);
+                    throw new ArgumentException(error, "userName");
                 }
                 return (string)result.Properties["mail"][0];
             }
@@ -138,12 +148,9 @@ namespace Microsoft.Services.ZeroTouch.ServiceObjects.BuildingBlocks
             XmlElement section = interrupt.CreateElement("HwsSection");
             section.SetAttribute("HwsMessageType", "Hws_Interrupt");
             root.AppendChild(section);
-            string[] names = { "ActivityFlowID", "ActionInstanceID", "ActivityModelInstanceID", "InterruptType" };
-            string[] values = { "", actionInstanceID, "", abort ? "Abort" : "Rollback" };
-            for (int i = 0; i < names.Length; i++)
-            {
-                section.AppendChild(interrupt.CreateElement(names[i])).InnerText = values[i] ?? "";
-            }
+            AppendElements(section,
+                new string[] { "ActivityFlowID", "ActionInstanceID", "ActivityModelInstanceID", "InterruptType" },
+                new string[] { "", actionInstanceID, "", abort ? "Abort" : "Rollback" });
             Microsoft.XLANGs.Core.Engine.Current.InterruptActivityFlow(interrupt);
         }
 
@@ -152,6 +159,15 @@ namespace Microsoft.Services.ZeroTouch.ServiceObjects.BuildingBlocks
         {
             XmlNode node = ((Microsoft.RuleEngine.TypedXmlDocument)rulesEngineObject).Document;
             return node as XmlDocument ?? node.OwnerDocument;
+        }
+
+        // One element a name, in order, under parent, each holding the value of its place ("" for null).
+        private static void AppendElements(XmlElement parent, string[] names, string[] values)
+        {
+            for (int i = 0; i < names.Length; i++)
+            {
+                parent.AppendChild(parent.OwnerDocument.CreateElement(names[i])).InnerText = values[i] ?? "";
+            }
         }
 
         private static XmlDocument BuildSyncMessage(XmlDocument activationMessage, string contextXml)
