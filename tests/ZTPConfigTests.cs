@@ -29,6 +29,7 @@ public class ZTPConfigTests : IDisposable
     public void Dispose()
     {
         Environment.SetEnvironmentVariable("ZTPUSER", null);
+        Environment.SetEnvironmentVariable("DBSERVER", null);
         Directory.Delete(root, true);
     }
 
@@ -80,5 +81,17 @@ public class ZTPConfigTests : IDisposable
 
         Assert.Contains("missing.txt", Log);
         Assert.DoesNotContain("Ending Installer", Log);
+    }
+
+    [Fact]
+    public void AnArgumentWinsOverAnEnvironmentVariableOfTheSameName()
+    {
+        WriteSetup("notes.txt");
+        Environment.SetEnvironmentVariable("DBSERVER", "db9");
+
+        Install();
+
+        Assert.StartsWith("Server: db1,", File.ReadAllText(Path.Combine(Target, "notes.txt")));
+        Assert.Contains("Ending Installer", Log);
     }
 }

@@ -115,9 +115,11 @@ namespace Microsoft.Services.ZeroTouch.Setup.Installers
 		{
 			IDictionary envVars = System.Environment.GetEnvironmentVariables();
 			foreach (System.Collections.DictionaryEntry d in envVars)
-				this.Context.Parameters.Add(d.Key.ToString(), d.Value.ToString());
+				if (!this.Context.Parameters.ContainsKey(d.Key.ToString()))
+					this.Context.Parameters.Add(d.Key.ToString(), d.Value.ToString());
 
-            this.Context.Parameters.Add(@"SMSDBNAME", @"SMS_" + GetValue(@"SMSSITECODE"));
+            if (!this.Context.Parameters.ContainsKey(@"SMSDBNAME"))
+                this.Context.Parameters.Add(@"SMSDBNAME", @"SMS_" + GetValue(@"SMSSITECODE"));
 
             foreach (System.Collections.DictionaryEntry d in this.Context.Parameters)
 				LogEvent("Context Value",String.Format("{0} = {1}",d.Key.ToString() , d.Value.ToString()), EventLogEntryType.Information);
