@@ -297,7 +297,7 @@ internal sealed partial class Audit: BTXService {
 				__closure.StartContext(__segment__, __childClosure__);
 				if (!PostProgressInc(__segment__, __context__, 13))
 					return Microsoft.XLANGs.Core.StopConditions.Breakpoint;
-				return StopConditions.AbortRequested;
+				return Microsoft.XLANGs.Core.StopConditions.Blocked;
 			case 13:
 				if (!PreProgressInc(__segment__, __context__, 14))
 					return Microsoft.XLANGs.Core.StopConditions.Breakpoint;
