@@ -105,6 +105,16 @@ public class StandardExceptionHandlingTests : IDisposable
     }
 
     [Fact]
+    public void AScriptRuleWhoseScriptPrintsMoreThanAPipeHoldsStillEndsTheFlow()
+    {
+        File.WriteAllText(Path.Combine(_dir, "onerror.sh"), "head -c 200000 /dev/zero | tr '\\0' x\n");
+        string errors = null;
+        System.Threading.Tasks.Task<string> run = System.Threading.Tasks.Task.Run(() => Run(Activation("SCRIPT", _dir + "/onerror.sh", "false"), out errors));
+        Assert.True(run.Wait(TimeSpan.FromMinutes(1)), "the exception handling still waits for the script");
+        Assert.Contains(Interrupt, run.Result);
+    }
+
+    [Fact]
     public void ARuleRuleTakesContinueOnExceptionFromThePolicyAndContinues()
     {
         string errors;

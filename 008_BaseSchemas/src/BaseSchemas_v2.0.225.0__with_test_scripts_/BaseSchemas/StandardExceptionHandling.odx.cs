@@ -275,6 +275,8 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks.BaseSchemas {
                 }
             case 30:
                 scriptTransaction.__oProcess.Start();
+                scriptTransaction.__oProcess.BeginOutputReadLine();
+                scriptTransaction.__oProcess.BeginErrorReadLine();
                 if (PostProgressInc(segment, context, 31)) {
                     goto case 31;
                 } else {
