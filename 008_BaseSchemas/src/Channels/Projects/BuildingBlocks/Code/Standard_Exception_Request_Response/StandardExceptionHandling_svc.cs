@@ -255,6 +255,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks.BaseSchemas {
                     goto case 31;
                 case 31:
                     __Transaction_2_3Ctx.__provisioningRequest = ((Microsoft.Services.ZeroTouch.ServiceDocuments.ProvisioningInformationRequest.ProvisioningInformationRequestDerived)(__Transaction_2_3Ctx.__arry.GetValue(0)));
+                    __Transaction_2_3Ctx.__exceptionRule.ContinueOnException = __Transaction_2_3Ctx.__provisioningRequest.GetNamedItemValue("CONTINUE_ACTIVITY_FLOW");
                     if ((PostProgressInc(segment, __ctx1, 32) == false)) {
                         return Microsoft.XLANGs.Core.StopConditions.Paused;
                     }
