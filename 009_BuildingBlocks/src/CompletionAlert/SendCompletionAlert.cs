@@ -335,7 +335,7 @@ case 2:
  goto case 3;
 case 3:
  __TransactAllActionSpecificLogic_7Instance.__bbUtils.LogBuildingBlockDebugEvent("Caugh" +
-"t Exception with message " + ____scope7_13Instance.__e_0.Message + " inner exception: " + ____scope7_13Instance.__e_0.InnerException.ToString() + " stack trace: " + ____scope7_13Instance.__e_0.StackTrace);
+"t Exception with message " + ____scope7_13Instance.__e_0.Message + " inner exception: " + System.Convert.ToString(____scope7_13Instance.__e_0.InnerException) + " stack trace: " + ____scope7_13Instance.__e_0.StackTrace);
 ____scope7_13Instance.__e_0 = default(Microsoft.Services.ZeroTouch.ZeroTouchActionParameters.SendMessageException);
  if (PostProgressInc(xlangInstructionSegmentResource, __xlangInstructionContextResource, 4))
  goto case 4;
