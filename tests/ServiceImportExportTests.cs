@@ -114,6 +114,18 @@ public class ServiceImportExportTests : IDisposable
     }
 
     [Fact]
+    public void AServiceRowThatFailsStopsTheImport()
+    {
+        string file = Path.Combine(dir, "badid.xml");
+        File.WriteAllText(file, "<NewDataSet>" + Service("not-a-guid", "New Mailbox", "<BaseCost>1</BaseCost>") +
+            Service(Mailbox, "New Workstation", "<BaseCost>40</BaseCost>") + Action(Mailbox, "Approve", 1) + "</NewDataSet>");
+        string output = Run("IMPORT", file);
+        Assert.Contains("Exception: ", output);
+        Assert.DoesNotContain("Insertion Complete", output);
+        Assert.Equal("0|0", Sqlite("select (select count(*) from Services), (select count(*) from ServiceActions);"));
+    }
+
+    [Fact]
     public void NoArgumentPrintsTheUsage()
     {
         string output = Run();

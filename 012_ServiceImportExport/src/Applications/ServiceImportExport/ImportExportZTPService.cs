@@ -180,6 +180,7 @@ public class ImportExportZTPService
         catch(Exception exc)
         {
             WL("Exception: " + exc.Message);
+            throw;
         }
         finally
         {
@@ -237,6 +238,7 @@ public class ImportExportZTPService
         {
             WL("Exception: " + exc.Message);
             RL();
+            throw;
         }
         finally
         {
