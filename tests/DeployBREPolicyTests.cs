@@ -63,6 +63,17 @@ public class DeployBREPolicyTests : IDisposable
     }
 
     [Fact]
+    public void DeployAgain_WithANewVersion_DeploysTheNewVersion()
+    {
+        Run("policies/billing.xml");
+        File.WriteAllText(Path.Combine("policies", "billing.xml"), "<policies>" +
+            "<ruleset name=\"BillingPolicy\" major=\"1\" minor=\"2\"><rule name=\"r\"/></ruleset>" +
+            "<ruleset name=\"BillingPolicy\" major=\"1\" minor=\"3\"><rule name=\"r\"/></ruleset></policies>");
+        Run("policies/billing.xml");
+        Assert.Contains("Policy Version \t: 1.3", Run("-Q"));
+    }
+
+    [Fact]
     public void Undeploy_DropsItFromQuery()
     {
         Run("policies");

@@ -172,12 +172,15 @@ namespace BREPolicyTools
                 foreach(RuleSetInfo rsInfo in ruleSetInfoCollection)
                     if (deploy)
                         // Deploy Policy
-                        rsDriver.Deploy(rsInfo);
+                    {
+                        try { rsDriver.Deploy(rsInfo); }
+                        catch (RuleEngineDeploymentAlreadyDeployedException) { }
+                    }
                     else
                     {
                         // Undeploy Policy
                         try { rsDriver.Undeploy(rsInfo); }
-                        catch (RuleEngineDeploymentNotDeployedException) { if (!m_delete) throw; }
+                        catch (RuleEngineDeploymentNotDeployedException) { }
 
                         // Delete only when undeploying
                         if (m_delete)
