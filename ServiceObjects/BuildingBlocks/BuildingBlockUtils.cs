@@ -125,7 +125,7 @@ namespace Microsoft.Services.ZeroTouch.ServiceObjects.BuildingBlocks
         {
             string account = userName.Substring(userName.IndexOf('\\') + 1);
             using (DirectoryEntry root = new DirectoryEntry(GetAppSettingsValue("DirectoryPath")))
-            using (DirectorySearcher searcher = new DirectorySearcher(root, "(sAMAccountName=" + account + ")", new string[] { "mail" }))
+            using (DirectorySearcher searcher = new DirectorySearcher(root, "(sAMAccountName=" + EscapeFilterValue(account) + ")", new string[] { "mail" }))
             {
                 SearchResult result = searcher.FindOne();
                 if (result == null || result.Properties["mail"].Count == 0)
@@ -168,6 +168,12 @@ namespace Microsoft.Services.ZeroTouch.ServiceObjects.BuildingBlocks
             {
                 parent.AppendChild(parent.OwnerDocument.CreateElement(names[i])).InnerText = values[i] ?? "";
             }
+        }
+
+        // A value written so that a directory search filter reads it as literal text.
+        private static string EscapeFilterValue(string value)
+        {
+            return value.Replace("\\", "\\5c").Replace("*", "\\2a").Replace("(", "\\28").Replace(")", "\\29").Replace("\0", "\\00");
         }
 
         private static XmlDocument BuildSyncMessage(XmlDocument activationMessage, string contextXml)
