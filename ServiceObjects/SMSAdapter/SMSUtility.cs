@@ -15,7 +15,7 @@ namespace Microsoft.Services.ZeroTouch.ServiceObjects.SMSAdapter
             {
                 siteNamespace = (string)location["NamespacePath"];
             }
-            foreach (ManagementObject system in new ManagementObjectSearcher(siteNamespace, "SELECT ResourceID FROM SMS_R_System WHERE Name = '" + machineName + "'").Get())
+            foreach (ManagementObject system in new ManagementObjectSearcher(siteNamespace, "SELECT ResourceID FROM SMS_R_System WHERE Name = '" + machineName.Replace("\\", "\\\\").Replace("'", "\\'") + "'").Get())
             {
                 return Convert.ToString(system["ResourceID"]);
             }
