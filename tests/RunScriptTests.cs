@@ -73,6 +73,15 @@ public class RunScriptTests : IDisposable
     }
 
     [Fact]
+    public void AScriptThatPrintsMoreThanAPipeHoldsStillFinishes()
+    {
+        string script = Script("job.sh", "head -c 200000 /dev/zero | tr '\\0' x\n");
+        System.Threading.Tasks.Task<string> run = System.Threading.Tasks.Task.Run(() => TestDirectory.Run("RunScript", Activation(script, null)));
+        Assert.True(run.Wait(TimeSpan.FromMinutes(1)), "RunScript still waits for the script");
+        Assert.Matches("instance RunScript [^:]*: completed", run.Result);
+    }
+
+    [Fact]
     public void AFailingScriptRunsTheFailureScriptAndTheExceptionRule()
     {
         string script = Script("job.sh", "exit 3\n");

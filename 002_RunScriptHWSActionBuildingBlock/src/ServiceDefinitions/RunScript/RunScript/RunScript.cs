@@ -351,6 +351,9 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks {
                     }
                     return Microsoft.XLANGs.Core.StopConditions.Paused;
                 case 21:
+                    System.Threading.Tasks.Task<string> stdErr = _Transaction_6_16.__oProcess.StandardError.ReadToEndAsync();
+                    _Transaction_6_16.__stdOut = _Transaction_6_16.__oProcess.StandardOutput.ReadToEnd();
+                    _Transaction_6_16.__stdErr = stdErr.Result;
                     _Transaction_6_16.__oProcess.WaitForExit();
                     if (this.PostProgressInc(p, s, 22)) {
                         goto case 22;
@@ -381,13 +384,11 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks {
                     }
                     return Microsoft.XLANGs.Core.StopConditions.Paused;
                 case 25:
-                    _Transaction_6_16.__stdOut = _Transaction_6_16.__oProcess.StandardOutput.ReadToEnd();
                     if (this.PostProgressInc(p, s, 26)) {
                         goto case 26;
                     }
                     return Microsoft.XLANGs.Core.StopConditions.Paused;
                 case 26:
-                    _Transaction_6_16.__stdErr = _Transaction_6_16.__oProcess.StandardError.ReadToEnd();
                     if (this.PostProgressInc(p, s, 27)) {
                         goto case 27;
                     }

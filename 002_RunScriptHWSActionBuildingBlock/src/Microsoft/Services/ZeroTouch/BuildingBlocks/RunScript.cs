@@ -657,6 +657,9 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
                     }
                     return Microsoft.XLANGs.Core.StopConditions.Paused;
                 case 67:
+                    System.Threading.Tasks.Task<string> stdErr = LocalTransactionState.__oProcess.StandardError.ReadToEndAsync();
+                    LocalTransactionState.__stdOut = LocalTransactionState.__oProcess.StandardOutput.ReadToEnd();
+                    LocalTransactionState.__stdErr = stdErr.Result;
                     LocalTransactionState.__oProcess.WaitForExit();
                     if (this.PostProgressInc(SegmentLocal, TransactionContext, 68))
                     {
@@ -693,14 +696,12 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
                     }
                     goto case 71;
                 case 71:
-                    LocalTransactionState.__stdOut = LocalTransactionState.__oProcess.StandardOutput.ReadToEnd();
                     if (this.PostProgressInc(SegmentLocal, TransactionContext, 72))
                     {
                         goto case 72;
                     }
                     return Microsoft.XLANGs.Core.StopConditions.Paused;
                 case 72:
-                    LocalTransactionState.__stdErr = LocalTransactionState.__oProcess.StandardError.ReadToEnd();
                     if (this.PostProgressInc(SegmentLocal, TransactionContext, 73))
                     {
                         goto case 73;
