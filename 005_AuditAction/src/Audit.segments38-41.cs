@@ -23,7 +23,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
         {
             Segment seg__ = _segments[38];
             Context ctx__ = (Context)_stateMgrs[4];
-            bool boolRslt;
+            bool scopeSucceeded;
             ____scope15_24 scope15__ = (____scope15_24)_stateMgrs[24];
             __TransactAllActionSpecificLogic_7 tran7__ = (__TransactAllActionSpecificLogic_7)_stateMgrs[7];
             __TransactForParallelStatement_4 tran4__ = (__TransactForParallelStatement_4)_stateMgrs[4];
@@ -44,8 +44,8 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
                     if (IsDebugged) return StopConditions.InBreakpoint;
                     goto case 3;
                 case 3:
-                    boolRslt = _stateSucceeded[7];
-                    if (boolRslt)
+                    scopeSucceeded = _stateSucceeded[7];
+                    if (scopeSucceeded)
                     {
                         if (PostProgressInc(seg__, ctx__, 4)) goto case 4;
                         return StopConditions.Paused;
@@ -249,7 +249,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
         {
             Segment seg__ = _segments[41];
             Context ctx__ = (Context)_stateMgrs[25];
-            bool boolRslt;
+            bool isPublishFailure;
             ____scope16_25 scope16__ = (____scope16_25)_stateMgrs[25];
             switch (seg__.Progress)
             {
@@ -268,8 +268,8 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
                     if (IsDebugged) return StopConditions.InBreakpoint;
                     goto case 3;
                 case 3:
-                    boolRslt = scope16__.__persistenceException_0.InnerException.GetType() == typeof(Microsoft.XLANGs.BaseTypes.PublishMessageException);
-                    if (boolRslt)
+                    isPublishFailure = scope16__.__persistenceException_0.InnerException.GetType() == typeof(Microsoft.XLANGs.BaseTypes.PublishMessageException);
+                    if (isPublishFailure)
                     {
                         if (PostProgressInc(seg__, ctx__, 4)) goto case 4;
                         return StopConditions.Paused;

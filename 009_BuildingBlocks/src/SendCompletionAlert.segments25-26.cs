@@ -59,9 +59,9 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
 				{
 					return (Microsoft.XLANGs.Core.StopConditions)512;
 				}
-				Microsoft.XLANGs.RuntimeTypes.EventData __ed_696748788 = new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operation.SnapCreateOutgoingMessage);
-				__ed_696748788.Messages.Add(__scope_18.__SelfFinishMessage_Out_2);
-				this.Tracker.FireEvent(__eventLocations[199], __ed_696748788, _stateMgrs[18].TrackDataStream );
+				Microsoft.XLANGs.RuntimeTypes.EventData __snapEventData = new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operation.SnapCreateOutgoingMessage);
+				__snapEventData.Messages.Add(__scope_18.__SelfFinishMessage_Out_2);
+				this.Tracker.FireEvent(__eventLocations[199], __snapEventData, _stateMgrs[18].TrackDataStream );
 				if (base.IsDebugged)
 					{
 						return (Microsoft.XLANGs.Core.StopConditions)256;
@@ -98,10 +98,10 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
 				{
 					return (Microsoft.XLANGs.Core.StopConditions)512;
 				}
-				Microsoft.XLANGs.RuntimeTypes.EventData __ed_1351150282 = new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operation.Send);
-				__ed_1351150282.Messages.Add(__scope_18.__SelfFinishMessage_Out_2);
-				__ed_1351150282.PortName = "ActionDirectBoundOutPort";
-				this.Tracker.FireEvent(__eventLocations[201], __ed_1351150282, _stateMgrs[18].TrackDataStream );
+				Microsoft.XLANGs.RuntimeTypes.EventData __sendEventData = new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operation.Send);
+				__sendEventData.Messages.Add(__scope_18.__SelfFinishMessage_Out_2);
+				__sendEventData.PortName = "ActionDirectBoundOutPort";
+				this.Tracker.FireEvent(__eventLocations[201], __sendEventData, _stateMgrs[18].TrackDataStream );
 				if(__scope_18!=null && __scope_18.__SelfFinishMessage_Out_2 != null)
 				{
 				    __context.UnrefMessage(__scope_18.__SelfFinishMessage_Out_2);
@@ -148,7 +148,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
 		Microsoft.XLANGs.Core.Segment __segment = _segments[26];
 		Microsoft.XLANGs.Core.Context __context = (Microsoft.XLANGs.Core.Context)_stateMgrs[18];
 		____scope11_18 __scope_18 = (____scope11_18) _stateMgrs[18];
-		bool __tmp_1617459804;
+		bool __isPublishFailure;
 		switch (__segment.Progress)
 		{
 			case (0):
@@ -178,8 +178,8 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
 					}
 				goto case (3);
 			case (3):
-				__tmp_1617459804 = (__scope_18.__persistenceException_0.InnerException.GetType() == typeof(Microsoft.XLANGs.BaseTypes.PublishMessageException));
-				if (!(__tmp_1617459804))
+				__isPublishFailure = (__scope_18.__persistenceException_0.InnerException.GetType() == typeof(Microsoft.XLANGs.BaseTypes.PublishMessageException));
+				if (!(__isPublishFailure))
 				{
 					if (PostProgressInc (__segment, __context, 5))	goto case 5;
 					else return (Microsoft.XLANGs.Core.StopConditions)512;
