@@ -3,21 +3,20 @@ using System;
 namespace Microsoft.Services.ZeroTouch.BuildingBlocks {
     internal sealed partial class SendCompletionAlert : Microsoft.BizTalk.XLANGs.BTXEngine.BTXService {
         public Microsoft.XLANGs.Core.StopConditions segment12(Microsoft.XLANGs.Core.StopConditions stopOn) {
-            Microsoft.XLANGs.Core.Segment xlangInstructionSegmentResource = _segments[12];
-            Microsoft.XLANGs.Core.Context __xlangInstructionContextResource = ((Microsoft.XLANGs.Core.Context)_stateMgrs[11]);
+            Microsoft.XLANGs.Core.Segment __segment = _segments[12];
+            Microsoft.XLANGs.Core.Context __context = ((Microsoft.XLANGs.Core.Context)_stateMgrs[11]);
             ____scope5_11 ____scope5_11Instance = ((____scope5_11)_stateMgrs[11]);
-            _ = ((____scope4_10)_stateMgrs[10]);
             __TransactAllActionSpecificLogic_7 __TransactAllActionSpecificLogic_7Instance = ((__TransactAllActionSpecificLogic_7)_stateMgrs[7]);
             __SendCompletionAlert_1 __SendCompletionAlert_1Instance = ((__SendCompletionAlert_1)_stateMgrs[1]);
-            switch (xlangInstructionSegmentResource.Progress)
+            switch (__segment.Progress)
             {
 case 0:
- __xlangInstructionContextResource.PrologueCompleted = true;
- if (PostProgressInc(xlangInstructionSegmentResource, __xlangInstructionContextResource, 1))
+ __context.PrologueCompleted = true;
+ if (PostProgressInc(__segment, __context, 1))
  goto case 1;
  return Microsoft.XLANGs.Core.StopConditions.Paused;
 case 1:
- if (!PreProgressInc(xlangInstructionSegmentResource, __xlangInstructionContextResource, 2))
+ if (!PreProgressInc(__segment, __context, 2))
  return Microsoft.XLANGs.Core.StopConditions.Paused;
  this.Tracker.FireEvent(__eventLocations[97], __eventData[12], _stateMgrs[11].TrackDataStream);
  if (IsDebugged)
@@ -26,11 +25,11 @@ case 1:
 case 2:
  __TransactAllActionSpecificLogic_7Instance.__xmlDoc.UnderlyingXmlDocument = ((System.Xml.XmlDocument)Microsoft.XLANGs.Core.Part.XPathLoad(__SendCompletionAlert_1Instance.__ActivationMessage.part, "/*[local-name()=\'HwsMessage\' and namespace-uri()=\'http://microsoft.com/Services/ZeroTo" +
 "uch/BuildingBlocks/SendCompletionAlert\']/*[local-name()=\'ActionSection\' and namespace-uri()=\'\']/*[local-name()=\'CompletionAlert\' and namespace-uri()=\'\']", typeof(System.Xml.XmlDocument)));
- if (PostProgressInc(xlangInstructionSegmentResource, __xlangInstructionContextResource, 3))
+ if (PostProgressInc(__segment, __context, 3))
  goto case 3;
  return Microsoft.XLANGs.Core.StopConditions.Paused;
 case 3:
- if (!PreProgressInc(xlangInstructionSegmentResource, __xlangInstructionContextResource, 4))
+ if (!PreProgressInc(__segment, __context, 4))
  return Microsoft.XLANGs.Core.StopConditions.Paused;
  this.Tracker.FireEvent(__eventLocations[98], __eventData[13], _stateMgrs[11].TrackDataStream);
  if (IsDebugged)
@@ -38,37 +37,37 @@ case 3:
  goto case 4;
 case 4:
  __TransactAllActionSpecificLogic_7Instance.__bbUtils.LogBuildingBlockDebugEvent("SendCompletionAlert starting loop processing for document: " + __TransactAllActionSpecificLogic_7Instance.__xmlDoc.UnderlyingXmlDocument.OuterXml);
- if (PostProgressInc(xlangInstructionSegmentResource, __xlangInstructionContextResource, 5))
+ if (PostProgressInc(__segment, __context, 5))
  goto case 5;
  return Microsoft.XLANGs.Core.StopConditions.Paused;
 case 5:
  __TransactAllActionSpecificLogic_7Instance.__completionAlertMessages = ((Microsoft.Services.ZeroTouch.ZeroTouchActionParameters.CompletionAlert)__TransactAllActionSpecificLogic_7Instance.__bbUtils.DeserializeObject(__TransactAllActionSpecificLogic_7Instance.__completionAlertMessages.GetType(), __TransactAllActionSpecificLogic_7Instance.__xmlDoc.UnderlyingXmlDocument.OuterXml));
- if (PostProgressInc(xlangInstructionSegmentResource, __xlangInstructionContextResource, 6))
+ if (PostProgressInc(__segment, __context, 6))
  goto case 6;
  return Microsoft.XLANGs.Core.StopConditions.Paused;
 case 6:
  __TransactAllActionSpecificLogic_7Instance.__loopCount = __TransactAllActionSpecificLogic_7Instance.__completionAlertMessages.CompletionAlertMessages.Count - 1;
- if (PostProgressInc(xlangInstructionSegmentResource, __xlangInstructionContextResource, 7))
+ if (PostProgressInc(__segment, __context, 7))
  goto case 7;
  return Microsoft.XLANGs.Core.StopConditions.Paused;
 case 7:
  __TransactAllActionSpecificLogic_7Instance.__bbUtils.LogBuildingBlockDebugEvent("SendCompletionAlert Processing " + System.Convert.ToString(__TransactAllActionSpecificLogic_7Instance.__loopCount + 1) + " Message Nodes");
- if (PostProgressInc(xlangInstructionSegmentResource, __xlangInstructionContextResource, 8))
+ if (PostProgressInc(__segment, __context, 8))
  goto case 8;
  return Microsoft.XLANGs.Core.StopConditions.Paused;
 case 8:
- if (!__xlangInstructionContextResource.CleanupAndPrepareToCommit(xlangInstructionSegmentResource))
+ if (!__context.CleanupAndPrepareToCommit(__segment))
  return Microsoft.XLANGs.Core.StopConditions.MajorRetry;
- if (!PostProgressInc(xlangInstructionSegmentResource, __xlangInstructionContextResource, 9))
+ if (!PostProgressInc(__segment, __context, 9))
  return Microsoft.XLANGs.Core.StopConditions.Paused;
 goto case 9;
 case 9:
- if (!PreProgressInc(xlangInstructionSegmentResource, __xlangInstructionContextResource, 10))
+ if (!PreProgressInc(__segment, __context, 10))
  return Microsoft.XLANGs.Core.StopConditions.Paused;
- __xlangInstructionContextResource.OnCommit();
+ __context.OnCommit();
  goto case 10;
 case 10:
-xlangInstructionSegmentResource.SegmentDone();
+__segment.SegmentDone();
  _segments[11].PredecessorDone(this);
  break;
 default:
@@ -78,22 +77,22 @@ default:
         public Microsoft.XLANGs.Core.StopConditions segment13(Microsoft.XLANGs.Core.StopConditions stopOn) {
             bool __matchExpected = true;
             bool __matchResult;
-            Microsoft.XLANGs.Core.Segment xlangInstructionSegmentResource = _segments[13];
-            Microsoft.XLANGs.Core.Context __xlangInstructionContextResource = ((Microsoft.XLANGs.Core.Context)_stateMgrs[12]);
+            Microsoft.XLANGs.Core.Segment __segment = _segments[13];
+            Microsoft.XLANGs.Core.Context __context = ((Microsoft.XLANGs.Core.Context)_stateMgrs[12]);
             ____scope4_10 ____scope4_10Instance = ((____scope4_10)_stateMgrs[10]);
             ____scope6_12 ____scope6_12Instance = ((____scope6_12)_stateMgrs[12]);
             __TransactAllActionSpecificLogic_7 __TransactAllActionSpecificLogic_7Instance = ((__TransactAllActionSpecificLogic_7)_stateMgrs[7]);
-            switch (xlangInstructionSegmentResource.Progress)
+            switch (__segment.Progress)
             {
 case 0:
  ____scope6_12Instance.__rx = default(System.Text.RegularExpressions.Regex);
  ____scope6_12Instance.__mtch = default(System.Text.RegularExpressions.Match);
- __xlangInstructionContextResource.PrologueCompleted = true;
- if (PostProgressInc(xlangInstructionSegmentResource, __xlangInstructionContextResource, 1))
+ __context.PrologueCompleted = true;
+ if (PostProgressInc(__segment, __context, 1))
  goto case 1;
  return Microsoft.XLANGs.Core.StopConditions.Paused;
 case 1:
- if (!PreProgressInc(xlangInstructionSegmentResource, __xlangInstructionContextResource, 2))
+ if (!PreProgressInc(__segment, __context, 2))
  return Microsoft.XLANGs.Core.StopConditions.Paused;
  this.Tracker.FireEvent(__eventLocations[104], __eventData[12], _stateMgrs[12].TrackDataStream);
  if (IsDebugged)
@@ -101,11 +100,11 @@ case 1:
  goto case 2;
 case 2:
  __TransactAllActionSpecificLogic_7Instance.__currentAlertMessage = __TransactAllActionSpecificLogic_7Instance.__completionAlertMessages.CompletionAlertMessages.GetMessageForIndex(__TransactAllActionSpecificLogic_7Instance.__loopCount);
- if (PostProgressInc(xlangInstructionSegmentResource, __xlangInstructionContextResource, 3))
+ if (PostProgressInc(__segment, __context, 3))
  goto case 3;
  return Microsoft.XLANGs.Core.StopConditions.Paused;
 case 3:
- if (!PreProgressInc(xlangInstructionSegmentResource, __xlangInstructionContextResource, 4))
+ if (!PreProgressInc(__segment, __context, 4))
  return Microsoft.XLANGs.Core.StopConditions.Paused;
  this.Tracker.FireEvent(__eventLocations[105], __eventData[13], _stateMgrs[12].TrackDataStream);
  if (IsDebugged)
@@ -114,17 +113,17 @@ case 3:
 case 4:
  ____scope6_12Instance.__rx = new System.Text.RegularExpressions.Regex("\\w+([-+.]\\w+)*@\\w+([-.]\\w+)*\\" +
 ".\\w+([-.]\\w+)*");
- if (PostProgressInc(xlangInstructionSegmentResource, __xlangInstructionContextResource, 5))
+ if (PostProgressInc(__segment, __context, 5))
  goto case 5;
  return Microsoft.XLANGs.Core.StopConditions.Paused;
 case 5:
  ____scope6_12Instance.__mtch = ____scope6_12Instance.__rx.Match(__TransactAllActionSpecificLogic_7Instance.__currentAlertMessage.TargetEmail);
 ____scope6_12Instance.__rx = default(System.Text.RegularExpressions.Regex);
- if (PostProgressInc(xlangInstructionSegmentResource, __xlangInstructionContextResource, 6))
+ if (PostProgressInc(__segment, __context, 6))
  goto case 6;
  return Microsoft.XLANGs.Core.StopConditions.Paused;
 case 6:
- if (!PreProgressInc(xlangInstructionSegmentResource, __xlangInstructionContextResource, 7))
+ if (!PreProgressInc(__segment, __context, 7))
  return Microsoft.XLANGs.Core.StopConditions.Paused;
  this.Tracker.FireEvent(__eventLocations[107], __eventData[5], _stateMgrs[12].TrackDataStream);
  if (IsDebugged)
@@ -135,15 +134,15 @@ case 7:
 ____scope6_12Instance.__mtch = default(System.Text.RegularExpressions.Match);
  if (!(__matchResult))
  {
- if (PostProgressInc(xlangInstructionSegmentResource, __xlangInstructionContextResource, 15))
+ if (PostProgressInc(__segment, __context, 15))
  goto case 15;
  return Microsoft.XLANGs.Core.StopConditions.Paused;
  }
- if (PostProgressInc(xlangInstructionSegmentResource, __xlangInstructionContextResource, 8))
+ if (PostProgressInc(__segment, __context, 8))
  goto case 8;
  return Microsoft.XLANGs.Core.StopConditions.Paused;
 case 8:
- if (!PreProgressInc(xlangInstructionSegmentResource, __xlangInstructionContextResource, 9))
+ if (!PreProgressInc(__segment, __context, 9))
  return Microsoft.XLANGs.Core.StopConditions.Paused;
  this.Tracker.FireEvent(__eventLocations[108], __eventData[12], _stateMgrs[12].TrackDataStream);
  if (IsDebugged)
@@ -151,11 +150,11 @@ case 8:
  goto case 9;
 case 9:
  __TransactAllActionSpecificLogic_7Instance.__bbUtils.LogBuildingBlockDebugEvent("SendCompletionAlert Detected Plain Mail address");
- if (PostProgressInc(xlangInstructionSegmentResource, __xlangInstructionContextResource, 10))
+ if (PostProgressInc(__segment, __context, 10))
  goto case 10;
  return Microsoft.XLANGs.Core.StopConditions.Paused;
 case 10:
- if (!PreProgressInc(xlangInstructionSegmentResource, __xlangInstructionContextResource, 11))
+ if (!PreProgressInc(__segment, __context, 11))
  return Microsoft.XLANGs.Core.StopConditions.Paused;
  this.Tracker.FireEvent(__eventLocations[109], __eventData[13], _stateMgrs[12].TrackDataStream);
  if (IsDebugged)
@@ -163,26 +162,26 @@ case 10:
  goto case 11;
 case 11:
  ____scope4_10Instance.__InfoPathEnabled = __TransactAllActionSpecificLogic_7Instance.__currentAlertMessage.InfoPathEnabled;
- if (PostProgressInc(xlangInstructionSegmentResource, __xlangInstructionContextResource, 12))
+ if (PostProgressInc(__segment, __context, 12))
  goto case 12;
  return Microsoft.XLANGs.Core.StopConditions.Paused;
 case 12:
  __TransactAllActionSpecificLogic_7Instance.__targetAddresses = __TransactAllActionSpecificLogic_7Instance.__currentAlertMessage.TargetEmail;
- if (PostProgressInc(xlangInstructionSegmentResource, __xlangInstructionContextResource, 13))
+ if (PostProgressInc(__segment, __context, 13))
  goto case 13;
  return Microsoft.XLANGs.Core.StopConditions.Paused;
 case 13:
  __TransactAllActionSpecificLogic_7Instance.__bbUtils.LogBuildingBlockDebugEvent("SendC" +
 "ompletionAlert sending Completion message to: " + __TransactAllActionSpecificLogic_7Instance.__targetAddresses);
- if (PostProgressInc(xlangInstructionSegmentResource, __xlangInstructionContextResource, 14))
+ if (PostProgressInc(__segment, __context, 14))
  goto case 14;
  return Microsoft.XLANGs.Core.StopConditions.Paused;
 case 14:
- if (PostProgressInc(xlangInstructionSegmentResource, __xlangInstructionContextResource, 21))
+ if (PostProgressInc(__segment, __context, 21))
  goto case 21;
  return Microsoft.XLANGs.Core.StopConditions.Paused;
 case 15:
- if (!PreProgressInc(xlangInstructionSegmentResource, __xlangInstructionContextResource, 16))
+ if (!PreProgressInc(__segment, __context, 16))
  return Microsoft.XLANGs.Core.StopConditions.Paused;
  this.Tracker.FireEvent(__eventLocations[110], __eventData[12], _stateMgrs[12].TrackDataStream);
  if (IsDebugged)
@@ -191,11 +190,11 @@ case 15:
 case 16:
  __TransactAllActionSpecificLogic_7Instance.__bbUtils.LogBuildingBlockDebugEvent("SendC" +
 "ompletionAlert calling Rule Interpreter");
- if (PostProgressInc(xlangInstructionSegmentResource, __xlangInstructionContextResource, 17))
+ if (PostProgressInc(__segment, __context, 17))
  goto case 17;
  return Microsoft.XLANGs.Core.StopConditions.Paused;
 case 17:
- if (!PreProgressInc(xlangInstructionSegmentResource, __xlangInstructionContextResource, 18))
+ if (!PreProgressInc(__segment, __context, 18))
  return Microsoft.XLANGs.Core.StopConditions.Paused;
  this.Tracker.FireEvent(__eventLocations[111], __eventData[13], _stateMgrs[12].TrackDataStream);
  if (IsDebugged)
@@ -203,40 +202,40 @@ case 17:
  goto case 18;
 case 18:
  ____scope4_10Instance.__InfoPathEnabled = __TransactAllActionSpecificLogic_7Instance.__currentAlertMessage.InfoPathEnabled;
- if (PostProgressInc(xlangInstructionSegmentResource, __xlangInstructionContextResource, 19))
+ if (PostProgressInc(__segment, __context, 19))
  goto case 19;
  return Microsoft.XLANGs.Core.StopConditions.Paused;
 case 19:
  __TransactAllActionSpecificLogic_7Instance.__targetAddresses = __TransactAllActionSpecificLogic_7Instance.__bbUtils.GetEMailAddressForUserName(__TransactAllActionSpecificLogic_7Instance.__currentAlertMessage.TargetEmail);
- if (PostProgressInc(xlangInstructionSegmentResource, __xlangInstructionContextResource, 20))
+ if (PostProgressInc(__segment, __context, 20))
  goto case 20;
  return Microsoft.XLANGs.Core.StopConditions.Paused;
 case 20:
  __TransactAllActionSpecificLogic_7Instance.__bbUtils.LogBuildingBlockDebugEvent("SendC" +
 "ompletionAlert sending Completion message to: " + __TransactAllActionSpecificLogic_7Instance.__targetAddresses);
- if (PostProgressInc(xlangInstructionSegmentResource, __xlangInstructionContextResource, 21))
+ if (PostProgressInc(__segment, __context, 21))
  goto case 21;
  return Microsoft.XLANGs.Core.StopConditions.Paused;
 case 21:
- if (!PreProgressInc(xlangInstructionSegmentResource, __xlangInstructionContextResource, 22))
+ if (!PreProgressInc(__segment, __context, 22))
  return Microsoft.XLANGs.Core.StopConditions.Paused;
  this.Tracker.FireEvent(__eventLocations[112], __eventData[7], _stateMgrs[12].TrackDataStream);
  if (IsDebugged)
  return Microsoft.XLANGs.Core.StopConditions.InBreakpoint;
  goto case 22;
 case 22:
- if (!__xlangInstructionContextResource.CleanupAndPrepareToCommit(xlangInstructionSegmentResource))
+ if (!__context.CleanupAndPrepareToCommit(__segment))
  return Microsoft.XLANGs.Core.StopConditions.MajorRetry;
- if (!PostProgressInc(xlangInstructionSegmentResource, __xlangInstructionContextResource, 23))
+ if (!PostProgressInc(__segment, __context, 23))
  return Microsoft.XLANGs.Core.StopConditions.Paused;
 goto case 23;
 case 23:
- if (!PreProgressInc(xlangInstructionSegmentResource, __xlangInstructionContextResource, 24))
+ if (!PreProgressInc(__segment, __context, 24))
  return Microsoft.XLANGs.Core.StopConditions.Paused;
- __xlangInstructionContextResource.OnCommit();
+ __context.OnCommit();
  goto case 24;
 case 24:
-xlangInstructionSegmentResource.SegmentDone();
+__segment.SegmentDone();
  _segments[11].PredecessorDone(this);
  break;
 default:
@@ -244,40 +243,39 @@ default:
 } return Microsoft.XLANGs.Core.StopConditions.Completed;
 }
         public Microsoft.XLANGs.Core.StopConditions segment14(Microsoft.XLANGs.Core.StopConditions stopOn) {
-            Microsoft.XLANGs.Core.Segment xlangInstructionSegmentResource = _segments[14];
-            Microsoft.XLANGs.Core.Context __xlangInstructionContextResource = ((Microsoft.XLANGs.Core.Context)_stateMgrs[13]);
+            Microsoft.XLANGs.Core.Segment __segment = _segments[14];
+            Microsoft.XLANGs.Core.Context __context = ((Microsoft.XLANGs.Core.Context)_stateMgrs[13]);
             ____scope7_13 ____scope7_13Instance = ((____scope7_13)_stateMgrs[13]);
-            _ = ((____scope4_10)_stateMgrs[10]);
             __TransactAllActionSpecificLogic_7 __TransactAllActionSpecificLogic_7Instance = ((__TransactAllActionSpecificLogic_7)_stateMgrs[7]);
-            switch (xlangInstructionSegmentResource.Progress)
+            switch (__segment.Progress)
             {
 case 0:
- __xlangInstructionContextResource.PrologueCompleted = true;
- if (PostProgressInc(xlangInstructionSegmentResource, __xlangInstructionContextResource, 1))
+ __context.PrologueCompleted = true;
+ if (PostProgressInc(__segment, __context, 1))
  goto case 1;
  return Microsoft.XLANGs.Core.StopConditions.Paused;
 case 1:
- if (!PreProgressInc(xlangInstructionSegmentResource, __xlangInstructionContextResource, 2))
+ if (!PreProgressInc(__segment, __context, 2))
  return Microsoft.XLANGs.Core.StopConditions.Paused;
  this.Tracker.FireEvent(__eventLocations[127], __eventData[6], _stateMgrs[13].TrackDataStream);
  if (IsDebugged)
  return Microsoft.XLANGs.Core.StopConditions.InBreakpoint;
  goto case 2;
 case 2:
- if (!__xlangInstructionContextResource.PrepareToPendingCommit(xlangInstructionSegmentResource))
+ if (!__context.PrepareToPendingCommit(__segment))
  return Microsoft.XLANGs.Core.StopConditions.MajorRetry;
- if (PostProgressInc(xlangInstructionSegmentResource, __xlangInstructionContextResource, 3))
+ if (PostProgressInc(__segment, __context, 3))
  goto case 3;
  return Microsoft.XLANGs.Core.StopConditions.Paused;
 case 3:
- if (!PreProgressInc(xlangInstructionSegmentResource, __xlangInstructionContextResource, 4))
+ if (!PreProgressInc(__segment, __context, 4))
  return Microsoft.XLANGs.Core.StopConditions.Paused;
- ((Microsoft.XLANGs.Core.PortBase)__TransactAllActionSpecificLogic_7Instance.SendSimpleCompletionMessage).SendMessage(0, ((Microsoft.XLANGs.BaseTypes.XLANGMessage)__TransactAllActionSpecificLogic_7Instance.__outMessage), null, null, __xlangInstructionContextResource, xlangInstructionSegmentResource, Microsoft.XLANGs.Core.ActivityFlags.NextActivityPersists);
+ ((Microsoft.XLANGs.Core.PortBase)__TransactAllActionSpecificLogic_7Instance.SendSimpleCompletionMessage).SendMessage(0, ((Microsoft.XLANGs.BaseTypes.XLANGMessage)__TransactAllActionSpecificLogic_7Instance.__outMessage), null, null, __context, __segment, Microsoft.XLANGs.Core.ActivityFlags.NextActivityPersists);
  if ((stopOn & Microsoft.XLANGs.Core.StopConditions.OutblockAfterOp) != 0)
  return Microsoft.XLANGs.Core.StopConditions.OutblockAfterOp;
  goto case 4;
 case 4:
- if (!PreProgressInc(xlangInstructionSegmentResource, __xlangInstructionContextResource, 5))
+ if (!PreProgressInc(__segment, __context, 5))
  return Microsoft.XLANGs.Core.StopConditions.Paused;
 {
  Microsoft.XLANGs.RuntimeTypes.EventData __sendEventData = new Microsoft.XLANGs.RuntimeTypes.EventData(((Microsoft.XLANGs.RuntimeTypes.Operation)131074));
@@ -289,18 +287,18 @@ case 4:
 }
  goto case 5;
 case 5:
- if (!__xlangInstructionContextResource.CleanupAndPrepareToCommit(xlangInstructionSegmentResource))
+ if (!__context.CleanupAndPrepareToCommit(__segment))
  return Microsoft.XLANGs.Core.StopConditions.MajorRetry;
- if (!PostProgressInc(xlangInstructionSegmentResource, __xlangInstructionContextResource, 6))
+ if (!PostProgressInc(__segment, __context, 6))
  return Microsoft.XLANGs.Core.StopConditions.Paused;
 goto case 6;
 case 6:
- if (!PreProgressInc(xlangInstructionSegmentResource, __xlangInstructionContextResource, 7))
+ if (!PreProgressInc(__segment, __context, 7))
  return Microsoft.XLANGs.Core.StopConditions.Paused;
- __xlangInstructionContextResource.OnCommit();
+ __context.OnCommit();
  goto case 7;
 case 7:
-xlangInstructionSegmentResource.SegmentDone();
+__segment.SegmentDone();
  _segments[11].PredecessorDone(this);
  break;
 default:
@@ -308,26 +306,26 @@ default:
 } return Microsoft.XLANGs.Core.StopConditions.Completed;
 }
         public Microsoft.XLANGs.Core.StopConditions segment15(Microsoft.XLANGs.Core.StopConditions stopOn) {
-            Microsoft.XLANGs.Core.Segment xlangInstructionSegmentResource = _segments[15];
-            Microsoft.XLANGs.Core.Context __xlangInstructionContextResource = ((Microsoft.XLANGs.Core.Context)_stateMgrs[13]);
+            Microsoft.XLANGs.Core.Segment __segment = _segments[15];
+            Microsoft.XLANGs.Core.Context __context = ((Microsoft.XLANGs.Core.Context)_stateMgrs[13]);
             ____scope7_13 ____scope7_13Instance = ((____scope7_13)_stateMgrs[13]);
             __TransactAllActionSpecificLogic_7 __TransactAllActionSpecificLogic_7Instance = ((__TransactAllActionSpecificLogic_7)_stateMgrs[7]);
-            switch (xlangInstructionSegmentResource.Progress)
+            switch (__segment.Progress)
             {
 case 0:
  OnBeginCatchHandler(13);
- if (PostProgressInc(xlangInstructionSegmentResource, __xlangInstructionContextResource, 1))
+ if (PostProgressInc(__segment, __context, 1))
  goto case 1;
  return Microsoft.XLANGs.Core.StopConditions.Paused;
 case 1:
- if (!PreProgressInc(xlangInstructionSegmentResource, __xlangInstructionContextResource, 2))
+ if (!PreProgressInc(__segment, __context, 2))
  return Microsoft.XLANGs.Core.StopConditions.Paused;
  this.Tracker.FireEvent(__eventLocations[129], __eventData[20], _stateMgrs[13].TrackDataStream);
  if (IsDebugged)
  return Microsoft.XLANGs.Core.StopConditions.InBreakpoint;
  goto case 2;
 case 2:
- if (!PreProgressInc(xlangInstructionSegmentResource, __xlangInstructionContextResource, 3))
+ if (!PreProgressInc(__segment, __context, 3))
  return Microsoft.XLANGs.Core.StopConditions.Paused;
  this.Tracker.FireEvent(__eventLocations[130], __eventData[12], _stateMgrs[13].TrackDataStream);
  if (IsDebugged)
@@ -337,18 +335,18 @@ case 3:
  __TransactAllActionSpecificLogic_7Instance.__bbUtils.LogBuildingBlockDebugEvent("Caugh" +
 "t Exception with message " + ____scope7_13Instance.__e_0.Message + " inner exception: " + System.Convert.ToString(____scope7_13Instance.__e_0.InnerException) + " stack trace: " + ____scope7_13Instance.__e_0.StackTrace);
 ____scope7_13Instance.__e_0 = default(Microsoft.Services.ZeroTouch.ZeroTouchActionParameters.SendMessageException);
- if (PostProgressInc(xlangInstructionSegmentResource, __xlangInstructionContextResource, 4))
+ if (PostProgressInc(__segment, __context, 4))
  goto case 4;
  return Microsoft.XLANGs.Core.StopConditions.Paused;
 case 4:
- if (!PreProgressInc(xlangInstructionSegmentResource, __xlangInstructionContextResource, 5))
+ if (!PreProgressInc(__segment, __context, 5))
  return Microsoft.XLANGs.Core.StopConditions.Paused;
  this.Tracker.FireEvent(__eventLocations[131], __eventData[13], _stateMgrs[13].TrackDataStream);
  if (IsDebugged)
  return Microsoft.XLANGs.Core.StopConditions.InBreakpoint;
  goto case 5;
 case 5:
- if (!PreProgressInc(xlangInstructionSegmentResource, __xlangInstructionContextResource, 6))
+ if (!PreProgressInc(__segment, __context, 6))
  return Microsoft.XLANGs.Core.StopConditions.Paused;
  this.Tracker.FireEvent(__eventLocations[132], __eventData[21], _stateMgrs[13].TrackDataStream);
  if (IsDebugged)
@@ -356,8 +354,8 @@ case 5:
  goto case 6;
 case 6:
  ____scope7_13Instance.__exv__ = default(System.Exception);
- OnEndCatchHandler(13, xlangInstructionSegmentResource);
-xlangInstructionSegmentResource.SegmentDone();
+ OnEndCatchHandler(13, __segment);
+__segment.SegmentDone();
  break;
 } return Microsoft.XLANGs.Core.StopConditions.Completed;
 }
