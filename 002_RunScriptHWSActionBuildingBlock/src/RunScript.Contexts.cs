@@ -785,7 +785,6 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
 
 		public override void Finally()
 		{
-			_ = (RunScript)_service;
 			base.Finally();
 		}
 	}

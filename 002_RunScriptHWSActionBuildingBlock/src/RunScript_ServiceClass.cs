@@ -127,7 +127,6 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
 			int messageId;
 			Segment segment = _segments[5];
 			Context context = ((Context)(_stateMgrs[4]));
-			_ = ((__RunScript_root_0)(_stateMgrs[0]));
 			__RunScript_1 runScriptContext = ((__RunScript_1)(_stateMgrs[1]));
 			____scope13_22 scope13 = ((____scope13_22)(_stateMgrs[22]));
 			__TransactForParallelStatement_4 transactContext = ((__TransactForParallelStatement_4)(_stateMgrs[4]));
@@ -531,9 +530,7 @@ namespace Microsoft.Services.ZeroTouch.BuildingBlocks
 		{
 			Segment segment = _segments[6];
 			Context context = ((Context)(_stateMgrs[5]));
-			_ = ((__RunScript_root_0)(_stateMgrs[0]));
 			__RunScript_1 runScriptContext = ((__RunScript_1)(_stateMgrs[1]));
-			_ = ((__TransactForParallelStatement_4)(_stateMgrs[4]));
 			____scope1_5 scope1 = ((____scope1_5)(_stateMgrs[5]));
 			switch (segment.Progress)
 			{
