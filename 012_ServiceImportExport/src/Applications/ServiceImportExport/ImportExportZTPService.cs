@@ -140,19 +140,19 @@ public class ImportExportZTPService
                 cmd.Parameters["@AllowAZGroup"].Value = (string)dr["AllowAZGroup"];
 
                 cmd.Parameters.Add("@AllowAZGroupOperationID", SqlDbType.VarChar);
-                cmd.Parameters["@AllowAZGroupOperationID"].Value = (string)String.Empty;
+                cmd.Parameters["@AllowAZGroupOperationID"].Value = String.Empty;
 
                 cmd.Parameters.Add("@CanManageUsers", SqlDbType.VarChar);
                 cmd.Parameters["@CanManageUsers"].Value = (string)dr["CanManageUsers"];
 
                 cmd.Parameters.Add("@CanManageUsersOperationID", SqlDbType.VarChar);
-                cmd.Parameters["@CanManageUsersOperationID"].Value = (string)String.Empty;
+                cmd.Parameters["@CanManageUsersOperationID"].Value = String.Empty;
 
                 cmd.Parameters.Add("@CanManageComputers", SqlDbType.VarChar);
                 cmd.Parameters["@CanManageComputers"].Value = (string)dr["CanManageComputers"];
 
                 cmd.Parameters.Add("@CanManageComputersOperationID", SqlDbType.VarChar);
-                cmd.Parameters["@CanManageComputersOperationID"].Value = (string)String.Empty;
+                cmd.Parameters["@CanManageComputersOperationID"].Value = String.Empty;
 
                 cmd.Parameters.Add("@BaseCost", SqlDbType.Decimal);
                 try
